@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using USBEclo.OWEcloAPI;
 using System.IO;
 using ExpressThermo2007Pro.Resources;
-using ttec.Logging;
-using BitFactory.Logging;
 using ExpressThermo2007Pro.ConcreteMaturity;
 using ZedGraph;
 using System.Drawing.Imaging;

@@ -10,7 +10,7 @@ using USBEclo.Utils;
 using ExpressThermo2007Pro.Properties;
 using ExpressThermo2007Pro.Resources;
 using DevExpress.XtraReports.UI;
-using TTEC.ConcreteMaturity;
+using ConcreteMaturity;
 // ZedGraph.NET library
 using ZedGraph;
 using Crownwood.DotNetMagic.Docking;

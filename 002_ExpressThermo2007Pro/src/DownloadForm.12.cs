@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZedGraph;
 using ExpressThermo2007Pro.Resources;
-using ExpressThermo2007Pro.Radios;
 using ConcreteMaturity;
-using ExpressThermo2007Pro.Support_Classes;
 
 namespace ExpressThermo2007Pro{
 		public partial class DownloadForm : System.Windows.Forms.Form{

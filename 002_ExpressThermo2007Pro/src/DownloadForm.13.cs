@@ -9,11 +9,8 @@ using Crownwood.DotNetMagic.Controls;
 
 
 
-using TTECUSBECLO;
 using System.Web;
-using BitFactory.Logging;
 using ExpressThermo2007Pro.Properties;
-using iButtonIDControl;
 using ZedGraph;
 
 

@@ -6,14 +6,11 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 
-using DotNetMagic.Controls;
-using DotNetMagic.Common;
 
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace ExpressThermo2007Pro
 {

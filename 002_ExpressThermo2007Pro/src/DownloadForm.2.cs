@@ -7,7 +7,6 @@ using ExpressThermo2007Pro.Properties;
 using ExpressThermo2007Pro.Resources;
 using USBEclo.OWEcloAPI;
 using ZedGraph;
-using DevExpress.XtraEditors;
 
 namespace ExpressThermo2007Pro
 {

@@ -6,7 +6,6 @@ using DevExpress.XtraCharts;
 
 using ZedGraph;
 
-using BitFactory.Logging;
 
 using USBEclo.OWEcloAPI;
 

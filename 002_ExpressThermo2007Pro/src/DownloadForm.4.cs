@@ -6,11 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using BitFactory.Logging;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
-using DevExpress.XtraEditors;
 using USBEclo.OWEcloAPI;
 
 using ExpressThermo2007Pro.Properties;

@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ExpressThermo2007Pro.Global;
-using ExpressThermo2007Pro.Controls;
 using USBEclo.OWEcloAPI;
 using ExpressThermo2007Pro.Resources;
-using ExpressThermo2007Pro.Reports;
 
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Controls;
-using Crownwood.DotNetMagic.Menus;
 using Crownwood.DotNetMagic.Docking;
 using ZedGraph;
 using iButtonFamily = USBEclo.OWEcloAPI.OWEclo.iButtonFamily;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using ThermalMapping;
 using USBEclo;
-using ttec;
 using ZedGraph;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;

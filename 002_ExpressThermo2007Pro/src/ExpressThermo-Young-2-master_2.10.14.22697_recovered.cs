@@ -8,28 +8,23 @@ using ZedGraph;
 using System.Resources;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
-using BitFactory.Logging;
 using System.Linq;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ConcreteMaturity;
-using ExpressThermo2007Pro.Reports;
 #endregion
 
 #region USBEclo APIs and SDK References
 using USBEclo.OWEcloAPI;
 using USBEclo.OneWire.Adapter;
-using USBEclo.OneWire.Util;
-using USBEclo.ThermalMapping;
 #endregion
 
 #region LicenceProtector
-using Interop.LicenceProtector;
+using LicenceProtector;
 using System.Net.NetworkInformation;
 using DevExpress.XtraPrinting;
 using System.Xml.Serialization;
 using ExpressThermo2007Pro.Resources;
-using ExpressThermo2007Pro.apWebServices;
 #endregion
 
 namespace ExpressThermo2007Pro

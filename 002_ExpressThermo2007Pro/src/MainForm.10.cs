@@ -11,16 +11,12 @@ using System.ComponentModel;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
-using Crownwood.DotNetMagic.Commands;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.Docking.Plugins;
-using Crownwood.DotNetMagic.Menus;
 
 using USBEclo.Utils;
 using USBEclo.OneWire.Adapter;
 using USBEclo.OWEcloAPI;
 using ExpressThermo2007Pro.Resources;
-using BitFactory.Logging;
 
 using ThermalMapping;
 

@@ -10,11 +10,7 @@ using USBEclo.OWEcloAPI;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Controls;
-using TopLevelSort;
-using PPPSoft.TTEC;
-using TTEC;
 using LicenceProtector;
-using BitFactory.Logging;
 using ConcreteMaturity;
 using ThermalMapping;
 

@@ -4,14 +4,12 @@ using System.Drawing.Printing;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 
-using BitFactory.Logging;
 
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 
-using DevExpress.Utils;
 using DevExpress.XtraTreeList;
 
 using Microsoft.Win32;

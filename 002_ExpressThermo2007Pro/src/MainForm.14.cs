@@ -13,18 +13,13 @@ using System.Timers;
 
 using USBEclo;
 using USBEclo.Utils;
-using USBEclo.Messaging;
-using USBEclo.DataModel;
 
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.Menus;
-using DotNetMagic.Menus;
 
 //WinModem
-using WinModem;
 
 //Web access
 
@@ -32,10 +27,6 @@ using System.Security.Cryptography.X509Certificates;
 
 using ConcreteMaturity;
 
-using USBEclo.Printing;
-using AssemblyResources;
-using USBEclo.Printing.DocumentSettings;
-using PrintPage = Express.Printing.PrintPage;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -49,10 +40,6 @@ namespace ExpressThermo2007Pro
 
         #region Windows.Forms designer generated code
 
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolStripMenuItem flattenDateTimeAxisToolStripMenuItem;
         #endregion // end of winforms designed generated code
 
@@ -120,17 +107,6 @@ namespace ExpressThermo2007Pro
             // NULs let through above are dropped here, so "AB\0C" becomes "ABC" rather than ending
             // at "AB".
             return friendlyName.Replace("\0", "");
-        }
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary> 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.Menus;
 
 using DevXThermoChart = DevExpress.XtraCharts.ChartControl;
 using ZedChart = ZedGraph.ZedGraphControl;
@@ -18,7 +17,7 @@ using Control = System.Windows.Forms.Control;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts;
-using LicenceProt;
+using LicenceProtector;
 
 
 namespace ExpressThermo2007Pro

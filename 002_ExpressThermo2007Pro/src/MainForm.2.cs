@@ -5,20 +5,15 @@ using System.Windows.Forms;
 using System.IO;
 
 
-using Crownwood.DotNetMagic.Commands;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.Menus;
-using Crownwood.DotNetMagic.Metro;
 
 using ExpressThermo2007Pro.Properties;
 
 using USBEclo.OWEcloAPI;
 using USBEclo.OneWire.Adapter;
-using USBEclo.OWEcloAPI.Exceptions;
-using USBEclo.StatusMonitoring;
 using USBEclo;
 
 

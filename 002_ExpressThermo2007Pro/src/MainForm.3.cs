@@ -7,7 +7,6 @@ using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using DevExpress.XtraEditors;
 using ExpressThermo2007Pro.Properties;
 using ExpressThermo2007Pro.Resources;
 using USBEclo;

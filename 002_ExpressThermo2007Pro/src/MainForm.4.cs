@@ -6,7 +6,6 @@ namespace ExpressThermo2007Pro
     using USBEclo.OneWire.Adapter;
     using USBEclo.OWEcloAPI;
 
-    using ExpressThermo2007Pro.Utilities;
     using ConcreteMaturity;
 
     using Crownwood.DotNetMagic.Forms;

@@ -14,7 +14,6 @@ using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
-using BitFactory.Logging;
 
 namespace ExpressThermo2007Pro
 {

@@ -5,10 +5,7 @@ using USBEclo.OWEcloAPI;
 using System.Xml;
 using System.IO;
 using System.Resources;
-using USBEclo.Controls;
 using USBEclo.OneWire.Adapter;
-using USBEclo.ThermalMapping;
-using USBEclo.SystemMonitor;
 using Crownwood.DotNetMagic.Docking;
 using ExpressThermo2007Pro.Properties;
 
@@ -21,7 +18,6 @@ using Crownwood.DotNetMagic.Controls;
 using System.Resources;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Forms;
-using BitFactory.Logging;
 using System.Data;
 using System.Drawing;
 

@@ -9,13 +9,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 
-using USBEclo.OneWire;
 using USBEclo.OneWire.Adapter;
-using USBEclo.OneWire.Net;
 using USBEclo.OWEcloAPI;
 using ExpressThermo2007Pro.Properties;
 using LicenceProtector;
-using DevExpress.XtraBars;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Docking;
 
@@ -769,7 +766,6 @@ namespace ExpressThermo2007Pro
                checkUpdatesToolStripMenuItem.Enabled = false;
        }
 
-       delegate void InitialReadDelegate();
        /// <summary>
        /// This starts on a worker thread, waits 250 ms, then re-posts itself to the UI thread. The
        /// UI pass also sleeps 250 ms before running the device read.

@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UserDesigner;
 using ExpressThermo2007Pro.Resources;
 using ExpressThermo2007Pro.Properties;
 using DevExpress.XtraReports.UI;
-using MissionX;
 using ConcreteMaturity;
 using ThermalMapping;
 using DevExpress.XtraCharts;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Drawing.Imaging;
-using META.DotNetMagic20.Calendar;
 using System.Windows.Forms;
 
 using System.Net;

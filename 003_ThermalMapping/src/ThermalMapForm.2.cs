@@ -5,19 +5,14 @@ using System.Windows.Forms;
 using USBEclo;
 using USBEclo.OWEcloAPI;
 
-using DevExpress.XtraBars;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.Framework;
-using Crownwood.DotNetMagic.Menus;
-using Crownwood.DotNetMagic.Shortcuts;
 using System.Drawing.Drawing2D;
 
 using Xceed.Chart.Core;
 using Xceed.Chart.GraphicsCore;
-using Xceed.Chart.Utilities;
 using Xceed.Chart;
 
 using AviFile;

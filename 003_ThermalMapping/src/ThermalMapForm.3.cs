@@ -8,18 +8,12 @@ using System.Linq; // for ".ToList();
 
 using Microsoft.Win32;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
-using Crownwood.DotNetMagic.Menus;
-using Crownwood.DotNetMagic.Docking.Appearance;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Forms;
 
-using WaitForm;
 
 namespace ThermalMapping {
 	/// <summary>

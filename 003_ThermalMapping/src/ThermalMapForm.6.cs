@@ -10,7 +10,6 @@ using Xceed.Chart;
 using Xceed.Chart.Core;
 using Xceed.Chart.Standard;
 using Xceed.Chart.GraphicsCore;
-using Xceed.Chart.Utilities;
 using ThermalMapping.Resources;
 using ZedGraph;
 using System.IO;

@@ -7,7 +7,6 @@ using System.Security.Permissions;
 using System.Security.Cryptography;
 
 using Xceed.Chart.Core;
-using Xceed.Chart.Utilities;
 using Xceed.Chart.Standard;
 using ZedGraph;
 

@@ -8,7 +8,6 @@ using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;
 
 using Xceed.Chart.Core;
-using Xceed.Chart.Utilities;
 
 using LicenceProtector;
 

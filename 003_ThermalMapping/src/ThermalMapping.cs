@@ -2,11 +2,8 @@ using System;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Data.OleDb;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using ThermalMapping.Model;
-using ThermalMapping.Base;
 
 namespace ThermalMapping
 {

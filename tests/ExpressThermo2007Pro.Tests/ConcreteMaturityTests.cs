@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ConcreteMaturity;
+using Xunit;
+
+namespace ExpressThermo2007Pro.Tests
+{
+	public class ConcreteMaturityTests
+	{
+		[Fact]
+		public void ModuleRefusesWithoutLicence()
+		{
+			Exception ex = Assert.Throws<Exception>(() => new ConcreteMaturity.ConcreteMaturity("ExpressThermo2007.lic", "key"));
+			Assert.StartsWith("Key validation failed.", ex.Message);
+		}
+
+		[Fact]
+		public void CurveEditorSavesAndReopensCurve()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			double[,] points = { { 100, 5 }, { 200, 11 }, { 400, 17.5 }, { 800, 24 }, { 1600, 30 } };
+			Ui.Run(() =>
+			{
+				CurveEditorForm form = new CurveEditorForm();
+				form.Show();
+				Application.DoEvents();
+				DataGridView grid = Ui.Field<DataGridView>(form, "maturityDataGridView");
+				for (int i = 0; i < points.GetLength(0); i++)
+					grid.Rows.Add(points[i, 0], points[i, 1]);
+				Ui.Click(form, "saveButton");
+				Ui.Click(form, "newButton");
+				Assert.Equal(2, grid.Rows.Count);
+				Ui.Click(form, "openButton");
+				Assert.Equal(points.GetLength(0) + 2, grid.Rows.Count);
+				for (int i = 0; i < points.GetLength(0); i++)
+				{
+					Assert.Equal(points[i, 0], (double)grid.Rows[i + 1].Cells[0].Value);
+					Assert.Equal(points[i, 1], (double)grid.Rows[i + 1].Cells[1].Value);
+				}
+			}, file, "OK", "No", file);
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void CurveEditorRefusesFewerThanFivePoints()
+		{
+			Ui.Run(() =>
+			{
+				CurveEditorForm form = new CurveEditorForm();
+				form.Show();
+				Application.DoEvents();
+				Ui.Field<DataGridView>(form, "maturityDataGridView").Rows.Add(100.0, 5.0);
+				Ui.Click(form, "saveButton");
+				Assert.Equal(DialogResult.Cancel, form.DialogResult);
+			}, "OK");
+		}
+	}
+}
