@@ -6,7 +6,6 @@ using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 
-using DevXThermoChart = DevExpress.XtraCharts.ChartControl;
 using ZedChart = ZedGraph.ZedGraphControl;
 
 using USBEclo;
