@@ -1,25 +1,14 @@
 using System;
 using System.Windows.Forms;
 using ExpressThermo2007Pro.Properties;
-using USBDorvatec;
-using USBDorvatec.OWDorvatecAPI;
-using BitFactory.Logging;
+using USBEclo.OWEcloAPI;
 using System.IO;
 using ZedGraph;
 using System.Drawing.Printing;
-using zenlavo;
-using zenlavo.dorvaTec.Data;
-using zenlavo.Validic.ToolsW32;
-using ThermalMapping.Model;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Threading;
-using TTConcreteMaturity;
 using System.Drawing.Drawing2D;
-using DevExpress.XtraBars;
-using zenlavo.ThermalMap;
-using zenlavo.ThermalMap.Data;
-using ThermalMapping.Utils;
 using ExpressThermo2007Pro.Resources;
 
 namespace ExpressThermo2007Pro

@@ -12,8 +12,8 @@ using System.Xml;
 using System.IO;
 using System.Resources;
 using ZedGraph;
-using USBDorvatec;
-using USBDorvatec.OWDorvatecAPI;
+using OWEcloAPI = USBEclo.OWEcloAPI;
+using USBEclo.OWEcloAPI;
 
 namespace ThermalMapping
 {
@@ -192,11 +192,11 @@ namespace ThermalMapping
                             LoggedThermochrone.SerialNumberAsString = row.SN;
                             if (Properties.Settings.Default.optionsCelsius == true)
                             {
-                                LoggedThermochrone.MissionParameters.temperatureUnits = OWDorvatecAPI.OWDorvatec.TemperatureUnits.CELSIUS;
+                                LoggedThermochrone.MissionParameters.temperatureUnits = OWEcloAPI.OWEclo.TemperatureUnits.CELSIUS;
                             }
                             else
                             {
-                                LoggedThermochrone.MissionParameters.temperatureUnits = OWDorvatecAPI.OWDorvatec.TemperatureUnits.FAHRENHEIT;
+                                LoggedThermochrone.MissionParameters.temperatureUnits = OWEcloAPI.OWEclo.TemperatureUnits.FAHRENHEIT;
                             }
                             LoggedThermochrone.RegistersMemoryRaw = row.RegistersMemoryRaw;
                             LoggedThermochrone.LogRaw = row.LogRaw;
@@ -244,21 +244,21 @@ namespace ThermalMapping
                             iButtonDS1922_3 LoggedThermoHygrochrone = new iButtonDS1922_3(licFilepath, "52270F8D-5FD1-48CF-A9D5-C3F49E8C33C0"); 
 
                             if (setupDataSet.SetupTable[0].ModelName == "DS1922E")
-                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWDorvatecAPI.OWDorvatec.iButtonFamily.OneWire_1922E;
+                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWEcloAPI.OWEclo.iButtonFamily.OneWire_1922E;
                             else if (setupDataSet.SetupTable[0].ModelName == "DS1922L")
-                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWDorvatecAPI.OWDorvatec.iButtonFamily.OneWire_1922L;
+                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWEcloAPI.OWEclo.iButtonFamily.OneWire_1922L;
                             else if (setupDataSet.SetupTable[0].ModelName == "DS1922T")
-                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWDorvatecAPI.OWDorvatec.iButtonFamily.OneWire_1922T;
+                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWEcloAPI.OWEclo.iButtonFamily.OneWire_1922T;
                             else if (setupDataSet.SetupTable[0].ModelName == "DS1923")
-                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWDorvatecAPI.OWDorvatec.iButtonFamily.OneWire_1923;
+                                LoggedThermoHygrochrone.MissionParameters.iButtonFamily = OWEcloAPI.OWEclo.iButtonFamily.OneWire_1923;
 
                             if (Properties.Settings.Default.optionsCelsius == true)
                             {
-                                LoggedThermoHygrochrone.MissionParameters.temperatureUnits = OWDorvatecAPI.OWDorvatec.TemperatureUnits.CELSIUS;
+                                LoggedThermoHygrochrone.MissionParameters.temperatureUnits = OWEcloAPI.OWEclo.TemperatureUnits.CELSIUS;
                             }
                             else
                             {
-                                LoggedThermoHygrochrone.MissionParameters.temperatureUnits = OWDorvatecAPI.OWDorvatec.TemperatureUnits.FAHRENHEIT;
+                                LoggedThermoHygrochrone.MissionParameters.temperatureUnits = OWEcloAPI.OWEclo.TemperatureUnits.FAHRENHEIT;
                             }
                             LoggedThermoHygrochrone.RegistersMemoryRaw = row.RegistersMemoryRaw;
                             LoggedThermoHygrochrone.LogRaw = row.LogRaw;
@@ -796,7 +796,7 @@ namespace ThermalMapping
         /// Builds a new array one longer than the old one with newiButton at the end; a null old
         /// array gives a one-element array. Each call copies the whole list.
         /// </summary>
-        public OWDorvatecAPI.iButtonDS1921[] AddThermochronToArray(iButtonDS1921 newiButton, iButtonDS1921[] oldiButtonList)
+        public OWEcloAPI.iButtonDS1921[] AddThermochronToArray(iButtonDS1921 newiButton, iButtonDS1921[] oldiButtonList)
         {
             ArrayList arrayList = new ArrayList();
 
@@ -815,7 +815,7 @@ namespace ThermalMapping
         /// Removes only the first entry equal to iButtonToRemove and returns a new array; the old
         /// array is left unchanged.
         /// </summary>
-        public OWDorvatecAPI.iButtonDS1921[] RemoveThermochronFromArray(iButtonDS1921 iButtonToRemove, iButtonDS1921[] oldiButtonList)
+        public OWEcloAPI.iButtonDS1921[] RemoveThermochronFromArray(iButtonDS1921 iButtonToRemove, iButtonDS1921[] oldiButtonList)
         {
             ArrayList arrayList = new ArrayList(oldiButtonList);
 
@@ -828,7 +828,7 @@ namespace ThermalMapping
         /// The replacement is appended at the end rather than put in the old slot, so indices
         /// stored in layoutMap no longer point at the same logger after this call.
         /// </summary>
-        public OWDorvatecAPI.iButtonDS1921[] UpdateThermochronArray(iButtonDS1921 oldiButton, iButtonDS1921 newiButton, iButtonDS1921[] iButtonList)
+        public OWEcloAPI.iButtonDS1921[] UpdateThermochronArray(iButtonDS1921 oldiButton, iButtonDS1921 newiButton, iButtonDS1921[] iButtonList)
         {
             iButtonDS1921[] tmpArray;
             tmpArray = RemoveThermochronFromArray(oldiButton, iButtonList);
