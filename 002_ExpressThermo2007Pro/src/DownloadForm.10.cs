@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using USBEclo.OWEcloAPI;
 using System.IO;
 using ExpressThermo2007Pro.Resources;
-using ExpressThermo2007Pro.ConcreteMaturity;
+using ConcreteMaturity;
 using ZedGraph;
 using System.Drawing.Imaging;
 using System.Drawing.Text;

@@ -488,6 +488,21 @@ namespace ExpressThermo2007Pro
         }
 
         #region Form Events
+        private delegate void UpdateNameDelegate();
+
+        /// <summary>
+        /// Tooltip of a hovered graph point: the curve's name and the point's values, the time in
+        /// the axis format on a date axis.
+        /// </summary>
+        internal static string pointValueHandler(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair point = curve[iPt];
+            string x = pane.XAxis.Type == AxisType.Date
+                ? XDate.ToString(point.X, string.IsNullOrEmpty(pane.XAxis.Scale.Format) ? "g" : pane.XAxis.Scale.Format)
+                : point.X.ToString("0.##");
+            return curve.Label.Text + ": " + x + ", " + point.Y.ToString("0.##");
+        }
+
         /// <summary>
         /// Initializes the DownloadForm.
         /// </summary>

@@ -27,6 +27,11 @@ namespace ExpressThermo2007Pro
         MainForm _MainForm = (MainForm)Application.OpenForms["MainForm"];
         DownloadForm _DownloadForm = (DownloadForm)Application.OpenForms["DownloadForm"];
 
+        private string pointValueHandler(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            return DownloadForm.pointValueHandler(sender, pane, curve, iPt);
+        }
+
         public GraphForm()
         
         {

@@ -37,9 +37,63 @@ namespace ExpressThermo2007Pro
 		public string[] AddressArray { get; set; }
 		public iButtonDS1921[] ThermochronArray { get; set; }
 		public iButtonDS1922_3[] ThermoHygrochronArray { get; set; }
-		public string[][] DS9108Array { get; set; }
+		public string[][] DS9108Array { get { return _DS9108Array; } set { _DS9108Array = value; } }
 		public string FileName { get; set; }   //FileName is not the path
-		public string FileToReadPath { get; set; }
+		public string FileToReadPath { get { return _FileToReadPath; } set { _FileToReadPath = value; } }
+		private string[][] _DS9108Array = new string[0][];
+		private string _FileToReadPath;
+
+		// Names of the docking contents, tree keys and window tags. Download windows are named
+		// serial + downloadForm, and the code cuts its 12 characters off again.
+		public const string downloadForm = "DownloadForm";
+		public const string setupForm = "Setup Mission";
+		public const string graphForm = "GraphForm";
+		public const string iButtonTreeList = "iButtonTreeList";
+		public const string iButtonNode = "iButtonNode";
+		public const string missionFileNode = "missionFileNode";
+
+		/// <summary>The command-line arguments: a mission or concrete-project file to open.</summary>
+		public string[] ArgPathOfFile = new string[0];
+		public DockingManager _dockingManager;
+		private DockingManager _DockingManager { get { return _dockingManager; } }
+		private USBEclo.OneWire.Adapter.PortAdapter adapter;
+		private TreeControl iButtonListTreeControl;
+		public bool ApplicationOpened, NewMission, NewMissionTemplate;
+		public string _TemplateFileName = "";
+		private bool _setupOperation, downloadComplete, updateUserRequest;
+		public bool SetupOperation { get { return _setupOperation; } set { _setupOperation = value; } }
+		private bool TTModuleEnable, TTModuleDemo, TMapModuleEnable, TMapModuleDemo, CMaturityModuleEnable, CMaturityModuleDemo;
+		private int devicesConnectedCounter;
+		public int XLocation, YLocation;
+		public string Local_GMTTime = "";
+		private string RegisteredCopyMsg = "Registered copy";
+		// Project code that goes into the validation tag written to a logger (36 characters used).
+		private const string eclo_iButtonValidateCode = "ExpressThermo2007Pro-iButton-ValidateCode";
+		private System.Net.WebClient updateDownloadClient;
+		private string updateFileName;
+		private string msgBoxText;
+		private MessageBoxButtons msgButtons;
+		private MessageBoxIcon msgBoxIcons;
+		private DialogResult msgBoxDialogResult;
+
+		public string ReportTemplateFileName { get; set; } = "";
+		public string ConcreteReportTemplateFileName { get; set; } = "";
+		private string _TMapReportTemplateFileName = "";
+		public string TMapReportTemplateFileName { get { return _TMapReportTemplateFileName; } set { _TMapReportTemplateFileName = value; } }
+		public ConcreteMaturityDataSet ConcreteDataSet { get { return _concreteDataSet; } }
+		public ToolStripMenuItem MainFormWindowMenu { get { return windowToolStripMenuItem; } }
+		public Label StatusMsg { get { return messageStatusLabel; } }
+		public ProgressBar PrintProgressBar { get { return programingProgressBar; } }
+		public Timer ProgressBarTimer { get { return progressBarTimer; } }
+
+		// Enable the toolbar buttons and menu items of the active window's commands.
+		public bool SaveButton { get { return saveToolStripButton.Enabled; } set { saveToolStripButton.Enabled = value; } }
+		public bool SaveMenuItem { get { return saveToolStripMenuItem.Enabled; } set { saveToolStripMenuItem.Enabled = value; } }
+		public bool PrintButton { get { return printToolStripButton.Enabled; } set { printToolStripButton.Enabled = value; } }
+		public bool ExportButton { get { return exportToolStripButton.Enabled; } set { exportToolStripButton.Enabled = value; } }
+		public bool SetupButton { get { return setupToolStripButton.Enabled; } set { setupToolStripButton.Enabled = value; } }
+		public bool RefreshWindowButton { get { return refreshToolStripButton.Enabled; } set { refreshToolStripButton.Enabled = value; } }
+		public bool RefreshWindowMenuItem { get { return refreshToolStripMenuItem.Enabled; } set { refreshToolStripMenuItem.Enabled = value; } }
 
 		private void OpenFileHandler()
         {

@@ -23,6 +23,35 @@ namespace ExpressThermo2007Pro
    public partial class MainForm : DotNetMagicForm
    {
        /// <summary>
+       /// Builds the main window: the designer's menus and toolbar, the docking manager with the
+       /// device tree docked at the left (its two branches: connected loggers and mission files),
+       /// and the settings that other code only writes.
+       /// </summary>
+       /// <param name="args">The command line: a mission or concrete-project file to open.</param>
+       public MainForm(string[] args)
+       {
+           InitializeComponent();
+           ArgPathOfFile = args;
+
+           _dockingManager = new DockingManager(this);
+           _dockingManager.ContentHiding += dockingManagerContentHidingHandler;
+           iButtonListTreeControl = new Crownwood.DotNetMagic.Controls.TreeControl();
+           iButtonListTreeControl.Nodes.Add(new Crownwood.DotNetMagic.Controls.Node(Resources.Strings.stringiButtonList) { Key = iButtonNode });
+           iButtonListTreeControl.Nodes.Add(new Crownwood.DotNetMagic.Controls.Node(Resources.Strings.stringMissionFile) { Key = missionFileNode });
+           iButtonListTreeControl.AfterSelect += iButtonListTreeControl_AfterSelect;
+           iButtonListTreeControl.ShowContextMenuNode += iButtonListTreeControl1_ShowContextMenuNode;
+           iButtonListTreeControl.DoubleClick += (sender, e) => openForms(sender);
+           Content treeContent = new Content(_dockingManager, iButtonListTreeControl);
+           treeContent.UniqueName = iButtonTreeList;
+           treeContent.Title = Resources.Strings.stringiButtonList;
+           treeContent.CloseButton = false;
+           _dockingManager.AddContentWithState(treeContent, State.DockLeft);
+
+           flattenDateTimeAxisToolStripMenuItem.Checked = Settings.Default.FlattenDateTimeAxis;
+           ReportTemplateFileName = Settings.Default.OptionsReportTemplFile;
+       }
+
+       /// <summary>
        /// Called when a docked window is about to hide. It returns false, and sets e.Cancel, only
        /// when the user declines to discard unsaved changes. Otherwise it closes the window,
        /// removes its content and tidies the Window menu, the device tree and the device arrays.

@@ -127,7 +127,7 @@ namespace ThermalMapping
             }
             else
             {
-                MessageBox.Show(ThermalMapping.Resources.TMapStrings.graphUpdateFailed, "Varnel ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(global::ThermalMapping.Resources.TMapStrings.graphUpdateFailed, "Varnel ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -152,8 +152,8 @@ namespace ThermalMapping
             XDate xDate;
             PointPairList[] ppl = new PointPairList[nDepthZ * nVerticalX];
             PointPairList[] ppl1 = new PointPairList[nDepthZ * nVerticalX];
-            String labelName = ThermalMapping.Resources.TMapStrings.graphTempLabel;
-            String labelHumName = ThermalMapping.Resources.TMapStrings.graphRhLabel;
+            String labelName = global::ThermalMapping.Resources.TMapStrings.graphTempLabel;
+            String labelHumName = global::ThermalMapping.Resources.TMapStrings.graphRhLabel;
 
             if (this._ThermoHygrochronArray == null || (int)this._ThermoHygrochronArray[0].MissionParameters.iButtonFamily != 0x0300)
             {
@@ -206,10 +206,10 @@ namespace ThermalMapping
                                     curve = pane.AddCurve(showLayerArray[k].showLayerItemStruct[i].iTemCoord, ppl[i], temperatureLineColor[i]);
                                     curve.Tag = "Thermochron" + showLayerArray[k].showLayerItemStruct[i].iTemCoord;
 
-                                    if (ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
+                                    if (global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
                                     {
                                         curve.Line.IsSmooth = true;
-                                        curve.Line.SmoothTension = float.Parse(ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
+                                        curve.Line.SmoothTension = float.Parse(global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
                                     }
                                     curve.Line.IsAntiAlias = true;
 
@@ -223,7 +223,7 @@ namespace ThermalMapping
                                         curve.Symbol.Size = 0;
                                     }
 
-                                    if (ThermalMapping.Properties.Settings.Default.optionsCelsius)
+                                    if (global::ThermalMapping.Properties.Settings.Default.optionsCelsius)
                                     {
                                         pane.YAxis.Title.Text = "[ºC]";
                                     }
@@ -277,10 +277,10 @@ namespace ThermalMapping
                                         curve = pane.AddCurve(showLayerArray[k].showLayerItemStruct[i].iTemCoord, ppl[i], temperatureLineColor[i]);
                                         curve.Tag = "Hygrochron" + showLayerArray[k].showLayerItemStruct[i].iTemCoord;
 
-                                        if (ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
+                                        if (global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
                                         {
                                             curve.Line.IsSmooth = true;
-                                            curve.Line.SmoothTension = float.Parse(ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
+                                            curve.Line.SmoothTension = float.Parse(global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
                                         }
                                         curve.Line.IsAntiAlias = true;
 
@@ -294,7 +294,7 @@ namespace ThermalMapping
                                             curve.Symbol.Size = 0;
                                         }
 
-                                        if (ThermalMapping.Properties.Settings.Default.optionsCelsius)
+                                        if (global::ThermalMapping.Properties.Settings.Default.optionsCelsius)
                                         {
                                             pane.YAxis.Title.Text = "[ºC]";
                                         }
@@ -337,10 +337,10 @@ namespace ThermalMapping
                                         curve = pane.AddCurve(showLayerArray[k].showLayerItemStruct[i].iTemCoord, ppl1[i], humidityLineColor[i]);
                                         curve.Tag = "Hygrochron" + showLayerArray[k].showLayerItemStruct[i].iTemCoord;
 
-                                        if (ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
+                                        if (global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLine)
                                         {
                                             curve.Line.IsSmooth = true;
-                                            curve.Line.SmoothTension = float.Parse(ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
+                                            curve.Line.SmoothTension = float.Parse(global::ThermalMapping.Properties.Settings.Default.OptionsSmoothLineTension.ToString()) / 10;
                                         }
                                         curve.Line.IsAntiAlias = true;
 
@@ -414,7 +414,7 @@ namespace ThermalMapping
 
             for (int k = 0; k < nLayerY; k++)
             {
-                graphContextMenuStrip.Items.Add(ThermalMapping.Resources.TMapStrings.graphContextMenuItemLayer + k.ToString());
+                graphContextMenuStrip.Items.Add(global::ThermalMapping.Resources.TMapStrings.graphContextMenuItemLayer + k.ToString());
                 ToolStripMenuItem tmp = (ToolStripMenuItem)graphContextMenuStrip.Items[k];
                 tmp.Checked = true;
                 tmp.CheckOnClick = true;
@@ -517,7 +517,7 @@ namespace ThermalMapping
                     }
                 }
             }
-            ToolStripMenuItem item = new ToolStripMenuItem(ThermalMapping.Resources.TMapStrings.graphShowSymbol);
+            ToolStripMenuItem item = new ToolStripMenuItem(global::ThermalMapping.Resources.TMapStrings.graphShowSymbol);
             item.CheckOnClick = true;
             item.CheckedChanged += new EventHandler(this.showSymbol_CheckedChanged);
             graphContextMenuStrip.Items.Add((ToolStripItem)item);

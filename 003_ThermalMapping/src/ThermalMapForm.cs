@@ -18,6 +18,82 @@ namespace ThermalMapping
 	/// </summary>
 	public partial class ThermalMapForm : DotNetMagicForm
 	{
+		#region construction and state
+
+		/// <summary>
+		/// The RSA key pair (base64 CSP blob) that signs and checks the program's files: thermal-map
+		/// (.msf), mission (.emd) and concrete-project (.ecm) files.
+		/// </summary>
+		internal const string sk = "BwIAAACkAABSU0EyAAgAAAEAAQBb727mUSrA+vXUnZ2uRRCnN5JMs3AmNMJ7xHsmZH7gA+H94EUy+jXRSkTpNl9gClvpFyXT1wd7t+QcuhmwC6MCS3uVKcvsYgvhVpzD0fQEtH8ycKhfv13rYiz4latmNtIm7ulS0a+rSjSLKfr0sY1GYmkl6Vg4GWaSJHyLT4DvFtyZ9t7ZsOn/ZK86CEA6SEPrB9Cm3qpU22HKUyLKVVaI1SY970af5YctNgscvduu8R7oWi4O5sT77O6FjtrGnvflfjjTZ1DTr/JVaBe8dVMDIHCmGw/3hO8xWWftjeCdQwBpzpeueSTa7XCf4nv9Hgu9DlrfSRXR1gQu8csT01iZc2UjlhuhQcwNEgro7ZsXJ3KVXPjp+OQdCydOwH3KmQ702Rw9kvF5xOID4CfIVhxVyhUAS8aZJ6wLto3jG55yyMtLxWc3WPUE7CFEruFOnD/NIkjFecG84xq/TyIRRo7KoHD5meNftp9gKHXgfzz5Ajrr+K3rhsVAkFrJkbtjTNd5FF0r/S+EsrIH1UjCTLYlYbG7CRBE0ySLXn9fQsSWC8MYSd7nhP6m0NsBWk1W4auyqtW0+Z0JTNfU1MmI2k5X2HXX/9pwIjvSRPQD6EtNdF/g2pS4FKbVFze1CbKuj8AWqQGRA0zEPe3hfONq0PF2DN4eDdZ5CvsfxRy2rjlWtuFXf9E/nLIHkFeycJ7pQ9hZjJsgR6GZr/T/5Hh443ZcCx8++IwhH13K23k3BaWDx5lagHyRFJ0TT1q2JUQRJMoAcePs/qHxFOxH4gxaoZvgz+QHzjRSGoN/0FkNRSixllPRUWstU7OtWlD+3rkO7gxqq8Alw0pmFrZNvsKVrytGma5TCD86K6wAFDSx0Tv6qRIsBUzXk3/hsOWleE3Xkz51m3wyxbSJOH2Bbzaa9ChGQA7CtgvRD0uMx4Dl23Ih1adJWNmF7wUzHXSnnkWD5kfdzOmC2QjTDUe3BA/v9Y6OSG2KED6HFOlVozAmMuAsVClB2u4YMHe6GMSSESRw2EtDCVZQeJ+pCae55QZg6tnYCVywca87GNIELaf52UuaYDrKOcP6hL32k+lP3xjMdHj2QvUQypf9GNFp9Jo+/EEcDKsRSyQk0nh3FCnnyBQ/1jHWAijmL/Z4HGdyo28GRzsKKzJ6sy8yZb33BJRl3GCCyRUFYVSbRyivURkg2v2/PjF7wuUT9o1Z6Vl4f59JfcU7qULShA522oLbHq02NefKej4k/Ugu/YH0aSdE0qztVPJ9Ty9IWDnViw0ExlJS9IO8Xr9GpgeEaCL2gVT9lU3zUZgccU3/JuHDHguzkBAjzWyFY+z2uRFdkKcJfTjvLT1cbgi80U2y84uPerBROJ32VU983B/Z5LYTr36f6sOh9UbK8IeqJ1PI3hS4OeZldvNe+pTjeZseiGxq2lljolGAAaNNC+G5dQkWQjIk2wIh7TILYi/Fae0lP0V4Oam/RPJr3gTs0DKbEwyktgOyJMZCjcuHM9iVPmOpdqgTMEteh4pzgatMMDMXF+eEytm3AQM=";
+
+		private Xceed.Chart.ChartControl mapChart;
+		private Xceed.Chart.ChartControl setupChart;
+		private Xceed.Chart.Core.Chart m_Chart;
+		private Xceed.Chart.Core.Chart setup_Chart;
+		private MeshSurfaceSeries[] m_Surface;
+		private MeshSurfaceSeries[] m_Dots;
+		private MeshSurfaceSeries[] m_Walls;
+		private LineSeries xx_axis;
+		private LineSeries yy_axis;
+		private LineSeries zz_axis;
+		private ThermalMapDataSet setupDataSet;
+		private ThermalMapReportDataSet reportDataSet;
+		private USBEclo.OWEcloAPI.iButtonDS1921[] _ThermochronArray;
+		private USBEclo.OWEcloAPI.iButtonDS1922_3[] _ThermoHygrochronArray;
+		private ShowLayer[] showLayerArray;
+		private int[,,] layoutMap;
+		private int nVerticalX, nLayerY, nDepthZ, iButtonCount, sampleRate;
+		private double dIncrementX, dIncrementY, dIncrementZ;
+		private DateTime firstTimeStamp, lastTimeStamp;
+		private bool highSpeedSample, showSymbolItem, userChangesOccured, _DemoMode;
+		private string dataFilePath, fileName, familyName;
+		private System.IO.FileStream fileToRead;
+		private Color[] temperatureLineColor, humidityLineColor;
+		private Color[] temperatureLineColorTemplate = { Color.Red, Color.Blue, Color.Green, Color.Orange, Color.Purple, Color.Brown, Color.Magenta, Color.DarkCyan };
+		private Color[] humidityLineColorTemplate = { Color.SkyBlue, Color.LightGreen, Color.Pink, Color.Khaki, Color.Plum, Color.Aquamarine, Color.Tan, Color.Silver };
+		private Bitmap bitmapCopy;
+		private double frameRate;
+		internal int currentFrame, maxFrames;
+
+		/// <summary>Demo licence: reports carry a DEMO mark.</summary>
+		public bool DemoMode { get { return _DemoMode; } set { _DemoMode = value; } }
+
+		/// <summary>Report layout (.repx) the thermal-map report is printed with; empty for the built-in one.</summary>
+		public string TMapReportTemplateFileName = "";
+
+		public ThermalMapForm()
+		{
+			InitializeComponent();
+			// The 3-D map fills the map page, with the chart toolbar over it and the map's own menu.
+			mapChart = new Xceed.Chart.ChartControl();
+			mapChart.Dock = DockStyle.Fill;
+			mapChart.ContextMenuStrip = chartContextMenuStrip;
+			mapTabPage.Controls.Add(mapChart);
+			mapChart.BringToFront();
+			chartToolbarControl1.ChartControl = mapChart;
+			// Labels 0 and 1 carry the elapsed and start time in an exported animation; they stay
+			// transparent otherwise.
+			for (int i = 0; i < 2; i++)
+				mapChart.Labels.AddFooter("").TextProps.FillEffect.Color = Color.Transparent;
+			// The sensor-layout chart is only rendered into the report.
+			setupChart = new Xceed.Chart.ChartControl();
+			setup_Chart = setupChart.Charts[0];
+			InitChart();
+		}
+
+		/// <summary>Restores the map options saved by their menu items and controls.</summary>
+		private void ThermalMapForm_Load(object sender, EventArgs e)
+		{
+			sensorMarkersToolStripMenuItem.Checked = Properties.Settings.Default.optionSensorMarkers;
+			volumeWallsToolStripMenuItem.Checked = Properties.Settings.Default.optionVolumeWalls;
+			showInactivePlanesToolStripMenuItem.Checked = Properties.Settings.Default.optionShowInactivePlanes;
+			showAxisToolStripMenuItem.Checked = Properties.Settings.Default.optionAxisVisible;
+			gradientColorAutoCheckBox.Checked = Properties.Settings.Default.optionAutomaticScale;
+			animationSpeedNumericUpDown.Value = Properties.Settings.Default.optionAnimationSpeed;
+		}
+
+		#endregion
+
 		#region set up the chart and axis
 
 		/// <summary>

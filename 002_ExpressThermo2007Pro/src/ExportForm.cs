@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using ExpressThermo2007Pro.Resources;
+using ThermalMapping;
+
+namespace ExpressThermo2007Pro
+{
+	/// <summary>
+	/// Modules > Thermal mapping > Export TMap file: writes the loggers of a thermal-map test file (.msf)
+	/// with their place in the grid (SN, Layer, VerticalPlane, DepthPlane) to a CSV file.
+	/// </summary>
+	public class ExportForm : Form
+	{
+		public ExportForm()
+		{
+			Text = "Export TMap file";
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			ShowInTaskbar = false;
+			StartPosition = FormStartPosition.CenterParent;
+			ClientSize = new Size(340, 90);
+			Label info = new Label();
+			info.SetBounds(12, 12, 316, 40);
+			info.Text = "Exports the logger positions of a thermal map test file (*.msf) to a CSV file.";
+			Button exportButton = new Button();
+			exportButton.SetBounds(172, 57, 75, 23);
+			exportButton.Text = "Export...";
+			exportButton.Click += new EventHandler(exportButton_Click);
+			Button closeButton = new Button();
+			closeButton.SetBounds(253, 57, 75, 23);
+			closeButton.Text = "Close";
+			closeButton.DialogResult = DialogResult.Cancel;
+			Controls.AddRange(new Control[] { info, exportButton, closeButton });
+			AcceptButton = exportButton;
+			CancelButton = closeButton;
+		}
+
+		private void exportButton_Click(object sender, EventArgs e)
+		{
+			string testFile, csvFile;
+			using (OpenFileDialog open = new OpenFileDialog())
+			{
+				open.Filter = "Setup file (*.msf)|*.msf";
+				if (open.ShowDialog(this) != DialogResult.OK)
+				{
+					return;
+				}
+				testFile = open.FileName;
+			}
+			using (SaveFileDialog save = new SaveFileDialog())
+			{
+				save.Filter = Strings.FileDialogExportFilterCSV;
+				save.DefaultExt = "csv";
+				save.FileName = Path.GetFileNameWithoutExtension(testFile) + ".csv";
+				if (save.ShowDialog(this) != DialogResult.OK)
+				{
+					return;
+				}
+				csvFile = save.FileName;
+			}
+			try
+			{
+				// The file's Signature element matches no table, so IgnoreSchema leaves it out.
+				ThermalMapDataSet test = new ThermalMapDataSet();
+				test.ReadXml(testFile, XmlReadMode.IgnoreSchema);
+				DataTable loggers = test.LogDataTable;
+				string[] headers = { "SN", "Layer", "VerticalPlane", "DepthPlane" };
+				int[] columns = new int[headers.Length];
+				for (int i = 0; i < headers.Length; i++)
+				{
+					columns[i] = loggers.Columns.IndexOf(headers[i]);
+				}
+				new Export("Win").ExportDetails(loggers, columns, headers, Export.ExportFormat.CSV, csvFile);
+				MessageBox.Show(this, loggers.Rows.Count + " loggers exported to " + csvFile, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				DialogResult = DialogResult.OK;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+	}
+}
