@@ -13,6 +13,8 @@ namespace ExpressThermo2007Pro
 	/// </summary>
 	public class Export
 	{
+		private const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+
 		public enum ExportFormat
 		{
 			CSV,
@@ -73,8 +75,6 @@ namespace ExpressThermo2007Pro
 			}
 			return string.Join(sep, fields);
 		}
-
-		private const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
 
 		private static void WriteExcel(DataTable table, int[] columnIndexes, string[] headers, string fileName)
 		{
