@@ -721,6 +721,7 @@ namespace ExpressThermo2007Pro
       if (!found)
         {
         GraphForm _GraphForm = new GraphForm();
+        _GraphForm.FormClosed += _GraphForm_FormClosed;
 
         // "allOption" collects every Window menu tag except the graph entry, treating each as a
         // logger serial. Any other windowTag pairs this form's serial with that one.

@@ -139,7 +139,7 @@ namespace ExpressThermo2007Pro
                 index_endereco = index_endereco + 2 + 16; // + IB +serial
                 string deviceFamCode = rstring.Substring(index_endereco, 3);
                 int familyCod = int.Parse(deviceFamCode, System.Globalization.NumberStyles.HexNumber);
-                OWEclo.iButtonFamily iButtonType = (OWEclo.iButtonFamily)Enum.Parse(typeof(OWEclo.iButtonFamily), familyCod.ToString());
+                OWEclo.iButtonFamily iButtonType = (OWEclo.iButtonFamily)familyCod;
 
                 index_endereco = index_endereco + 4; //+ prot família e lixo
                 int index_end_registosConfig = rstring.IndexOf("=", index_endereco);
@@ -344,6 +344,7 @@ namespace ExpressThermo2007Pro
                     }
 
                     PrintPreviewForm previewForm = new PrintPreviewForm();
+                    previewForm.Report = printForm.DS9108 ? printForm.ConcreteReportControl : (DevExpress.XtraReports.UI.XtraReport)printForm.ReportControl;
                     previewForm.ShowDialog(this);
 
                     printForm.Close();

@@ -59,7 +59,7 @@ namespace ExpressThermo2007Pro
         public static void CheckUpdates(ref string buildVersion, ref string updatefileURL)
         {
             XmlDocument objXML = new XmlDocument();
-            string strXML = "http://updates.example/ExpressThermo/ethermopro2007.xml";
+            string strXML = Properties.Settings.Default.UpdateCheckURL;
             XmlDocument objXMLReply = PostXMLTransaction(strXML, objXML);
             if (objXMLReply != null)
             {

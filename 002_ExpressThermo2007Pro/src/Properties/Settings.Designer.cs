@@ -19,6 +19,15 @@ namespace ExpressThermo2007Pro.Properties
 			base.Save();
 		}
 
+		/// <summary>Where the update check reads the update information (an XML file).</summary>
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/ExpressThermo/ethermopro2007.xml")]
+		public string UpdateCheckURL
+		{
+			get { return (string)this["UpdateCheckURL"]; }
+			set { this["UpdateCheckURL"] = value; }
+		}
+
 		[global::System.Configuration.UserScopedSettingAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("44")]
 		public decimal ConcreteArrheniusActivationEnergyValue
