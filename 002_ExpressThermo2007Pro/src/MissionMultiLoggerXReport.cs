@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using DevExpress.XtraReports.UI;
 
 namespace ExpressThermo2007Pro
@@ -18,11 +20,12 @@ namespace ExpressThermo2007Pro
 		{
 			const string s = "MissionSummaryTable";
 			ReportParts.Setup(this);
-			XRLabel date = ReportParts.Label("date", 510, 25, 600, null);
+			XRLabel title = ReportParts.Label("title", 0, 0, ReportParts.Width, null, 70, "Multi-logger mission report"), date = ReportParts.Label("date", 510, 25, 600, null);
+			title.Font = new Font("Tahoma", 12F, FontStyle.Bold);
 			date.BeforePrint += (sender, e) => date.Text = DateTime.Now.ToString("G");
 			DetailReportBand loggers = ReportParts.Section("LoggersTableDetailReport", 0, "LoggersListDataTable",
-				ReportParts.Band<GroupHeaderBand>("loggersHeader", Cells(null, "Serial number", "Name", "Model")),
-				ReportParts.Band<DetailBand>("loggersDetail", Cells("LoggersListDataTable", "SN", "Name", "ModelRef")));
+				ReportParts.Band<GroupHeaderBand>("loggersHeader", Cells(null, 0, "Serial number", "Name", "Model")),
+				ReportParts.Band<DetailBand>("loggersDetail", Cells("LoggersListDataTable", 0, "SN", "Name", "ModelRef")));
 			DetailReportBand parameters = ReportParts.Section("parametersDetailReport", 0, s,
 				ReportParts.Band<GroupHeaderBand>("parametersHeader", ReportParts.Caption("SummaryLabel")),
 				ReportParts.Band<DetailBand>("parametersDetail", ReportParts.Lines(s, 0, "SNAsId", "MissionStart", "MissionStatusMsg", "SampleRate", "AnalyseFrom",
@@ -34,25 +37,26 @@ namespace ExpressThermo2007Pro
 				PerLogger("ttDetailReport", 1, "ThermalTreatment", s, "SNAsId", "PU_SU_Enable", "TTTrefValue", "TTTminValue", "TTZValue", "TTPCalculate"),
 				PerLogger("tempStatisDetailReport", 2, "StatisticsTemp", s, "SNAsId", "StatsTempMax", "StatsTempMin", "StatsTempAve", "StatsTempStdDev"),
 				PerLogger("humStatisDetailReport", 3, "StatisticsHum", s, "SNAsId", "StatsHumMax", "StatsHumMin", "StatsHumAve", "StatsHumStdDev"),
-				ReportParts.Section("logTableDetailReport", 4, "LogTable", ReportParts.Band<GroupHeaderBand>("logTableHeader", ReportParts.Caption("TableLabel")),
-					ReportParts.Band<DetailBand>("logTableDetail", Cells("LogTable", "SNAsId", "LogDateTime", "Temperature", "Humidity"))));
+				ReportParts.Section("logTableDetailReport", 4, "LogTable", ReportParts.Band<GroupHeaderBand>("logTableHeader",
+					new XRControl[] { ReportParts.Caption("TableLabel") }.Concat(Cells(null, 55, "Logger", "Date/Time", "Temperature", "Humidity")).ToArray()),
+					ReportParts.Band<DetailBand>("logTableDetail", Cells("LogTable", 0, "SNAsId", "LogDateTime", "Temperature", "Humidity"))));
 			DetailReportBand parametersReport = ReportParts.Section("LoggersParametersDetailReport", 1, null, parameters);
 			parametersReport.BeforePrint += (sender, e) => parametersFirstPageIndex = Pages.Count;
 			Bands.AddRange(new Band[] {
-				ReportParts.Band<ReportHeaderBand>("ReportHeader", ReportParts.Label("title", 0, 0, ReportParts.Width, null, 70, "Multi-logger mission report")),
+				ReportParts.Band<ReportHeaderBand>("ReportHeader", title),
 				ReportParts.Footer(ReportParts.Label("footer", 0, 25, 500, null, ReportParts.Line, "ExpressThermo 2007"), date),
 				ReportParts.Section("LoggersListDetailReport", 0, null, loggers),
 				parametersReport });
 		}
 
-		/// <summary>Labels side by side: the table's columns, or the texts as column titles when table is null.</summary>
-		static XRControl[] Cells(string table, params string[] columns)
+		/// <summary>Labels side by side at y: the table's columns, or the texts as column titles when table is null.</summary>
+		static XRControl[] Cells(string table, int y, params string[] columns)
 		{
 			int width = ReportParts.Width / columns.Length;
 			XRControl[] cells = new XRControl[columns.Length];
 			for (int i = 0; i < columns.Length; i++)
-				cells[i] = table == null ? ReportParts.Label("title" + i, i * width, 0, width, null, ReportParts.Line, columns[i])
-					: ReportParts.Label(columns[i], i * width, 0, width, table + "." + columns[i], ReportParts.Line, null, columns[i] == "LogDateTime" ? "{0:g}" : "");
+				cells[i] = table == null ? ReportParts.Label("title" + i, i * width, y, width, null, ReportParts.Line, columns[i])
+					: ReportParts.Label(columns[i], i * width, y, width, table + "." + columns[i], ReportParts.Line, null, columns[i] == "LogDateTime" ? "{0:g}" : "");
 			return cells;
 		}
 

@@ -48,7 +48,7 @@ namespace ExpressThermo2007Pro
 				table });
 		}
 
-		/// <summary>One spline per logged quantity over the log's dates (the chart is kept, not drawn).</summary>
+		/// <summary>One spline per logged quantity over the log's dates.</summary>
 		void Graph_BeforePrint(object sender, PrintEventArgs e)
 		{
 			ReportDataSet data = (ReportDataSet)DataSource;
@@ -131,7 +131,7 @@ namespace ExpressThermo2007Pro
 		{
 			XRLabel label = Label(title, 0, 0, Width, table + "." + title, 70);
 			label.Font = new Font("Tahoma", 12F, FontStyle.Bold);
-			return Band<DetailBand>("Detail", new XRControl[] { label }.Concat(Lines(table, 80, columns)).ToArray());
+			return Band<DetailBand>("headerDetail", new XRControl[] { label }.Concat(Lines(table, 80, columns)).ToArray());
 		}
 
 		/// <summary>The page footer: a rule, the given controls and the page number at the right.</summary>

@@ -372,7 +372,7 @@ namespace DevExpress.XtraReports.UI
 			if (!Printing())
 				return;
 			limit = PageHeight - Margins.Bottom - Bands.OfType<PageFooterBand>().Where(b => b.Visible).Sum(b => b.Height);
-			data = null;
+			data = DataSource as DataSet;
 			row = null;
 			NewPage();
 			foreach (var b in Bands.OfType<ReportHeaderBand>())
