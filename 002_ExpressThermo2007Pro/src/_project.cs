@@ -59,7 +59,6 @@ namespace ExpressThermo2007Pro {
             this.logGraphControl.ScrollMinY = 0;
             this.logGraphControl.ScrollMinY2 = 0;
             this.helpProvider1.SetShowHelp(this.logGraphControl, ((bool)(resources.GetObject("logGraphControl.ShowHelp"))));
-            this.downloadToolTip.SetToolTip(this.logGraphControl, resources.GetString("logGraphControl.ToolTip"));
             // 
             // graphOptionsContextMenuStrip
             // 
@@ -473,7 +472,6 @@ namespace ExpressThermo2007Pro {
             this.histogramGraphControl.ScrollMinY = 0;
             this.histogramGraphControl.ScrollMinY2 = 0;
             this.helpProvider1.SetShowHelp(this.histogramGraphControl, ((bool)(resources.GetObject("histogramGraphControl.ShowHelp"))));
-            this.downloadToolTip.SetToolTip(this.histogramGraphControl, resources.GetString("histogramGraphControl.ToolTip"));
             // 
             // label2
             // 
