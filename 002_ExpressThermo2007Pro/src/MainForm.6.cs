@@ -30,7 +30,7 @@ namespace ExpressThermo2007Pro
         /// <summary>
 		///  Variable to store the signature verification key
 		/// </summary>
-        private string sk;
+        private string sk = ThermalMapping.ThermalMapForm.sk;
 		public string LicencePath;
 		private ConcreteMaturityDataSet _concreteDataSet;
 

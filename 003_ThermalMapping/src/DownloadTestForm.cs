@@ -39,7 +39,8 @@ namespace ThermalMapping
 			grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = grid.RowHeadersVisible = false;
 			grid.ReadOnly = true;
 			foreach (string column in new string[] { "Layer", "Vertical plane", "Depth plane", "Serial number", "Status" })
-				grid.Columns.Add(column, column);
+				grid.Columns[grid.Columns.Add(column, column)].Width = 60;
+			grid.Columns[3].Width = 130;
 			grid.Columns[4].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			statusLabel.SetBounds(230, 366, 210, 16);
 			statusLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

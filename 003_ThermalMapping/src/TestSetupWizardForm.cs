@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using USBEclo;
@@ -61,7 +62,11 @@ namespace ThermalMapping
 			grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = grid.RowHeadersVisible = false;
 			foreach (string axis in axes)
-				grid.Columns[grid.Columns.Add(axis, axis)].ReadOnly = true;
+			{
+				DataGridViewColumn column = grid.Columns[grid.Columns.Add(axis, axis)];
+				column.ReadOnly = true;
+				column.Width = 60;
+			}
 			grid.Columns.Add("SN", "Serial number");
 			grid.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Controls.Add(grid);
@@ -115,7 +120,7 @@ namespace ThermalMapping
 					}
 		}
 
-		/// <summary>Places the loggers on the bus in grid order: those of the first logger's model.</summary>
+		/// <summary>Places the loggers on the bus in grid order: those of the model most of them are.</summary>
 		private void readButton_Click(object sender, EventArgs e)
 		{
 			PortAdapter adapter = OpenAdapter();
@@ -126,16 +131,12 @@ namespace ThermalMapping
 			}
 			try
 			{
-				List<string> found = Search(adapter);
-				string model = null;
+				List<string> found = Search(adapter), models = found.ConvertAll(sn => Model(adapter, sn));
+				string model = models.GroupBy(m => m).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault();
 				int placed = 0;
-				foreach (string sn in found)
-				{
-					string m = Model(adapter, sn);
-					model = model ?? m;
-					if (m == model && placed < grid.Rows.Count)
-						grid.Rows[placed++].Cells[3].Value = sn;
-				}
+				for (int i = 0; i < found.Count; i++)
+					if (models[i] == model && placed < grid.Rows.Count)
+						grid.Rows[placed++].Cells[3].Value = found[i];
 				for (int i = placed; i < grid.Rows.Count; i++)
 					grid.Rows[i].Cells[3].Value = null;
 				if (model != null)

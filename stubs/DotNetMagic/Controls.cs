@@ -36,9 +36,29 @@ namespace Crownwood.DotNetMagic.Controls
 			set { Alignment = value ? TabAlignment.Top : TabAlignment.Bottom; }
 		}
 
+		private int pendingIndex = -1;
+
+		/// <summary>A page index set before its pages are added takes effect once they are.</summary>
+		public new int SelectedIndex
+		{
+			get { return base.SelectedIndex; }
+			set
+			{
+				if (value < TabCount)
+					base.SelectedIndex = value;
+				else
+					pendingIndex = value;
+			}
+		}
+
 		protected override void OnControlAdded(ControlEventArgs e)
 		{
 			base.OnControlAdded(e);
+			if (pendingIndex >= 0 && pendingIndex < TabCount)
+			{
+				base.SelectedIndex = pendingIndex;
+				pendingIndex = -1;
+			}
 			if (current == null)
 				current = SelectedTab as TabPage;
 		}
