@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using ExpressThermo2007Pro.Resources;
@@ -12,31 +11,12 @@ namespace ExpressThermo2007Pro
 	/// Modules > Thermal mapping > Export TMap file: writes the loggers of a thermal-map test file (.msf)
 	/// with their place in the grid (SN, Layer, VerticalPlane, DepthPlane) to a CSV file.
 	/// </summary>
-	public class ExportForm : Form
+	public class ExportForm : ActionDialog
 	{
 		public ExportForm()
+			: base("Export TMap file", "Exports the logger positions of a thermal map test file (*.msf) to a CSV file.", "Export...", "Close")
 		{
-			Text = "Export TMap file";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(340, 90);
-			Label info = new Label();
-			info.SetBounds(12, 12, 316, 40);
-			info.Text = "Exports the logger positions of a thermal map test file (*.msf) to a CSV file.";
-			Button exportButton = new Button();
-			exportButton.SetBounds(172, 57, 75, 23);
-			exportButton.Text = "Export...";
-			exportButton.Click += new EventHandler(exportButton_Click);
-			Button closeButton = new Button();
-			closeButton.SetBounds(253, 57, 75, 23);
-			closeButton.Text = "Close";
-			closeButton.DialogResult = DialogResult.Cancel;
-			Controls.AddRange(new Control[] { info, exportButton, closeButton });
-			AcceptButton = exportButton;
-			CancelButton = closeButton;
+			actionButton.Click += new EventHandler(exportButton_Click);
 		}
 
 		private void exportButton_Click(object sender, EventArgs e)

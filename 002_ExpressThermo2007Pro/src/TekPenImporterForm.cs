@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ExpressThermo2007Pro.Resources;
@@ -11,39 +10,22 @@ namespace ExpressThermo2007Pro
 	/// (TekPen32). openFiles and fileList are read by MainForm as the form closes; nothing is imported
 	/// unless files were made, so openFiles stays No and fileList empty here.
 	/// </summary>
-	public class TekPenImporterForm : Form
+	public class TekPenImporterForm : ActionDialog
 	{
 		public DialogResult openFiles = DialogResult.No;
 		public string[] fileList = new string[0];
 		private NumericUpDown portUpDown;
 
 		public TekPenImporterForm()
+			: base("Import from TekPen", "Serial port (COM):", "Import", "Cancel")
 		{
-			Text = "Import from TekPen";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(340, 90);
-			Label info = new Label();
-			info.SetBounds(12, 15, 120, 20);
-			info.Text = "Serial port (COM):";
+			infoLabel.Width = 120;
 			portUpDown = new NumericUpDown();
 			portUpDown.SetBounds(135, 12, 60, 20);
 			portUpDown.Minimum = 1;
 			portUpDown.Maximum = 32;
-			Button importButton = new Button();
-			importButton.SetBounds(172, 57, 75, 23);
-			importButton.Text = "Import";
-			importButton.Click += new EventHandler(importButton_Click);
-			Button cancelButton = new Button();
-			cancelButton.SetBounds(253, 57, 75, 23);
-			cancelButton.Text = "Cancel";
-			cancelButton.DialogResult = DialogResult.Cancel;
-			Controls.AddRange(new Control[] { info, portUpDown, importButton, cancelButton });
-			AcceptButton = importButton;
-			CancelButton = cancelButton;
+			Controls.Add(portUpDown);
+			actionButton.Click += new EventHandler(importButton_Click);
 		}
 
 		private void importButton_Click(object sender, EventArgs e)

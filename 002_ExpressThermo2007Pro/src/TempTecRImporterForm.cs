@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using ExpressThermo2007Pro.Resources;
 
@@ -9,34 +8,15 @@ namespace ExpressThermo2007Pro
 	/// Mission > Import from TempTec-R: picks the TempTec-R mission files (*.emd) to import. When the user
 	/// confirms, openFiles is Yes and fileList holds the files, which MainForm opens as the form closes.
 	/// </summary>
-	public class TempTecRImporterForm : Form
+	public class TempTecRImporterForm : ActionDialog
 	{
 		public DialogResult openFiles = DialogResult.No;
 		public string[] fileList = new string[0];
 
 		public TempTecRImporterForm()
+			: base("Import from TempTec-R", "Choose the TempTec-R mission files to import.", "Import...", "Cancel")
 		{
-			Text = "Import from TempTec-R";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(340, 90);
-			Label info = new Label();
-			info.SetBounds(12, 12, 316, 40);
-			info.Text = "Choose the TempTec-R mission files to import.";
-			Button importButton = new Button();
-			importButton.SetBounds(172, 57, 75, 23);
-			importButton.Text = "Import...";
-			importButton.Click += new EventHandler(importButton_Click);
-			Button cancelButton = new Button();
-			cancelButton.SetBounds(253, 57, 75, 23);
-			cancelButton.Text = "Cancel";
-			cancelButton.DialogResult = DialogResult.Cancel;
-			Controls.AddRange(new Control[] { info, importButton, cancelButton });
-			AcceptButton = importButton;
-			CancelButton = cancelButton;
+			actionButton.Click += new EventHandler(importButton_Click);
 		}
 
 		private void importButton_Click(object sender, EventArgs e)

@@ -5,17 +5,22 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+// Mono's Windows Forms is not safe for windows and dialogs made on two threads at once: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ExpressThermo2007Pro.Tests
 {
 	/// <summary>
 	/// Runs a test body on a UI thread of its own and answers, in order, each modal window the
 	/// body opens: an answer is a path typed into a file dialog, or the text of the button to press.
+	/// Returns what each window said: a message box (Mono's) its message, another window its title.
 	/// </summary>
 	internal static class Ui
 	{
-		public static void Run(Action body, params string[] answers)
+		public static List<string> Run(Action body, params string[] answers)
 		{
 			Exception error = null;
+			List<string> shown = new List<string>();
 			Thread thread = new Thread(() =>
 			{
 				Queue<string> queue = new Queue<string>(answers);
@@ -27,9 +32,11 @@ namespace ExpressThermo2007Pro.Tests
 					if (modal == null || !answered.Add(modal))
 						return;
 					modal.VisibleChanged += (o, a) => answered.Remove(modal);
+					FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					shown.Add(message == null ? modal.Text : (string)message.GetValue(modal));
 					if (queue.Count == 0)
 					{
-						error = error ?? new InvalidOperationException("Unexpected window: " + modal.Text);
+						error = error ?? new InvalidOperationException("Unexpected window: " + Describe(modal));
 						modal.Close();
 						return;
 					}
@@ -44,11 +51,12 @@ namespace ExpressThermo2007Pro.Tests
 					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
 					if (button == null)
 					{
-						error = error ?? new InvalidOperationException("No button " + answer + " in: " + modal.Text);
+						error = error ?? new InvalidOperationException("No button " + answer + " in: " + Describe(modal));
 						modal.Close();
 						return;
 					}
-					button.PerformClick();
+					// Clicked once this tick is over, so that a window the click opens is answered too.
+					modal.BeginInvoke(new Action(button.PerformClick));
 				};
 				timer.Start();
 				try
@@ -64,8 +72,9 @@ namespace ExpressThermo2007Pro.Tests
 				finally
 				{
 					timer.Dispose();
+					// The test's windows go with it; what their disposal raises under Mono is no part of the test.
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						form.Dispose();
+						try { form.Dispose(); } catch (NullReferenceException) { }
 				}
 			});
 			thread.SetApartmentState(ApartmentState.STA);
@@ -73,6 +82,13 @@ namespace ExpressThermo2007Pro.Tests
 			thread.Join();
 			if (error != null)
 				throw new Exception(error.Message, error);
+			return shown;
+		}
+
+		/// <summary>A window's caption and, for a message box, its text.</summary>
+		static string Describe(Form modal)
+		{
+			return modal.Text + " " + string.Join("|", modal.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(modal)).OfType<string>());
 		}
 
 		static IEnumerable<Control> All(Control parent)
@@ -89,6 +105,17 @@ namespace ExpressThermo2007Pro.Tests
 		public static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		public static void Set(object owner, string name, object value)
+		{
+			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(owner, value);
+		}
+
+		/// <summary>Runs one of the form's own methods, such as a handler its menu would run.</summary>
+		public static object Call(object owner, string method, params object[] args)
+		{
+			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
 		}
 
 		/// <summary>Clicks one of the form's buttons, running its own handler.</summary>

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+
+namespace ExpressThermo2007Pro.Tests
+{
+	/// <summary>
+	/// Memory images of loggers for the simulated 1-Wire bus (the folder named by USBECLO_BUS),
+	/// laid out as in the DS1921 data sheet.
+	/// </summary>
+	internal static class BusImage
+	{
+		/// <summary>A new, empty bus folder, named by USBECLO_BUS until it is disposed.</summary>
+		public sealed class Folder : IDisposable
+		{
+			public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+
+			public Folder()
+			{
+				Directory.CreateDirectory(Path);
+				Environment.SetEnvironmentVariable("USBECLO_BUS", Path);
+			}
+
+			public void Dispose()
+			{
+				Environment.SetEnvironmentVariable("USBECLO_BUS", null);
+				Directory.Delete(Path, true);
+			}
+		}
+
+		static byte Bcd(int v) { return (byte)((v / 10) << 4 | v % 10); }
+
+		/// <summary>
+		/// A DS1921 whose finished mission logged the given temperatures (°C, in 0.5° steps) once a
+		/// minute from start; its clock stands still at the end of the mission. The serial is 12 hex
+		/// digits. Returns the ROM id.
+		/// </summary>
+		public static string DS1921(string folder, string serial, DateTime start, double[] temperatures)
+		{
+			byte[] m = new byte[0x1800];
+			DateTime end = start.AddMinutes(temperatures.Length);
+			byte[] clock = { Bcd(end.Second), Bcd(end.Minute), Bcd(end.Hour), (byte)((int)end.DayOfWeek + 1), Bcd(end.Day), Bcd(end.Month), Bcd(end.Year % 100) };
+			clock.CopyTo(m, 0x200);
+			m[0x20D] = 1;
+			m[0x20E] = 0x80;
+			byte[] mission = { Bcd(start.Minute), Bcd(start.Hour), Bcd(start.Day), Bcd(start.Month), Bcd(start.Year % 100) };
+			mission.CopyTo(m, 0x215);
+			m[0x21A] = (byte)temperatures.Length;
+			m[0x21B] = (byte)(temperatures.Length >> 8);
+			for (int i = 0; i < temperatures.Length; i++)
+				m[0x1000 + i] = (byte)((temperatures[i] + 40) * 2);
+			byte[] id = new byte[7];
+			id[0] = 0x21;
+			for (int i = 0; i < 6; i++)
+				id[i + 1] = Convert.ToByte(serial.Substring(2 * i, 2), 16);
+			string rom = "21" + serial + USBEclo.Utils.CRC8.compute(id).ToString("X2");
+			File.WriteAllBytes(Path.Combine(folder, rom), m);
+			return rom;
+		}
+	}
+}

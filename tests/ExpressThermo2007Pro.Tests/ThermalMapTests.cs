@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ThermalMapping;
+using Xunit;
+
+namespace ExpressThermo2007Pro.Tests
+{
+	public class ThermalMapTests : IDisposable
+	{
+		readonly BusImage.Folder bus = new BusImage.Folder();
+
+		public void Dispose()
+		{
+			bus.Dispose();
+		}
+
+		/// <summary>Reads a test file as the map's Open does, through its own OpenFile.</summary>
+		static ThermalMapDataSet Open(string file)
+		{
+			using (ThermalMapForm map = new ThermalMapForm())
+			using (FileStream stream = File.OpenRead(file))
+			{
+				Ui.Call(map, "OpenFile", stream);
+				return Ui.Field<ThermalMapDataSet>(map, "setupDataSet");
+			}
+		}
+
+		[Fact]
+		public void SetsUpDownloadsAndOpensTest()
+		{
+			DateTime start = new DateTime(2026, 5, 4, 8, 0, 0);
+			string first = BusImage.DS1921(bus.Path, "000000000001", start, new double[] { 20, 21, 22 });
+			string second = BusImage.DS1921(bus.Path, "000000000002", start, new double[] { 25, 24.5, 24 });
+			string setup = Path.Combine(bus.Path, "setup.msf"), test = Path.Combine(bus.Path, "test.msf");
+			Ui.Run(() =>
+			{
+				TestSetupWizardForm wizard = new TestSetupWizardForm();
+				wizard.Show();
+				NumericUpDown[] counts = Ui.Field<NumericUpDown[]>(wizard, "counts");
+				counts[0].Value = 1;
+				counts[2].Value = 1;
+				Ui.Call(wizard, "readButton_Click", null, EventArgs.Empty);
+				Ui.Call(wizard, "saveButton_Click", null, EventArgs.Empty);
+
+				DownloadTestForm download = new DownloadTestForm { LicencePath = "ExpressThermo2007.lic" };
+				download.Show();
+				Ui.Call(download, "openButton_Click", null, EventArgs.Empty);
+				Ui.Call(download, "readButton_Click", null, EventArgs.Empty);
+				Ui.Call(download, "saveButton_Click", null, EventArgs.Empty);
+			}, setup, setup, test);
+
+			ThermalMapDataSet data = Open(test);
+			Assert.Equal(2, data.SetupTable[0].VerticalCount);
+			ThermalMapDataSet.LogDataTableRow[] rows = { (ThermalMapDataSet.LogDataTableRow)data.LogDataTable.Rows[0], (ThermalMapDataSet.LogDataTableRow)data.LogDataTable.Rows[1] };
+			Assert.Equal(new[] { first, second }, new[] { rows[0].SN, rows[1].SN });
+			Assert.Equal(new[] { 0, 1 }, new[] { rows[0].VerticalPlane, rows[1].VerticalPlane });
+			Assert.False(rows[1].NoData);
+			Assert.Equal(new byte[] { 130, 129, 128 }, new ArraySegment<byte>(rows[1].LogRaw, 0, 3));
+		}
+
+		[Fact]
+		public void RefusesTestFileWhoseDataWasChanged()
+		{
+			BusImage.DS1921(bus.Path, "000000000001", new DateTime(2026, 5, 4, 8, 0, 0), new double[] { 20 });
+			string setup = Path.Combine(bus.Path, "setup.msf");
+			Ui.Run(() =>
+			{
+				TestSetupWizardForm wizard = new TestSetupWizardForm();
+				wizard.Show();
+				Ui.Call(wizard, "saveButton_Click", null, EventArgs.Empty);
+			}, setup);
+			File.WriteAllText(setup, File.ReadAllText(setup).Replace("<VerticalCount>2</VerticalCount>", "<VerticalCount>3</VerticalCount>"));
+			Exception error = Assert.ThrowsAny<Exception>(() => Open(setup));
+			Assert.Contains("signature", (error.InnerException ?? error).Message);
+		}
+	}
+}
