@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 using Crownwood.DotNetMagic.Docking;
@@ -90,6 +91,30 @@ namespace ThermalMapping
 			showAxisToolStripMenuItem.Checked = Properties.Settings.Default.optionAxisVisible;
 			gradientColorAutoCheckBox.Checked = Properties.Settings.Default.optionAutomaticScale;
 			animationSpeedNumericUpDown.Value = Properties.Settings.Default.optionAnimationSpeed;
+		}
+
+		/// <summary>Writes a test file signed as the map's own Save does (WriteToFile), through a form that is not shown.</summary>
+		internal static void SaveTestFile(ThermalMapDataSet data, string path)
+		{
+			using (ThermalMapForm form = new ThermalMapForm())
+			using (FileStream file = File.Create(path))
+			{
+				form.setupDataSet = data;
+				form.processByTextBox.Text = data.SetupTable[0].ProcessedBy;
+				form.processNotesTextBox.Text = data.SetupTable[0].ProcessNotes1;
+				form.WriteToFile(file);
+			}
+		}
+
+		/// <summary>Reads a test file, checking its signature as the map's own Open does (OpenFile).</summary>
+		internal static ThermalMapDataSet OpenTestFile(string path)
+		{
+			using (ThermalMapForm form = new ThermalMapForm())
+			using (FileStream file = File.OpenRead(path))
+			{
+				form.OpenFile(file);
+				return form.setupDataSet;
+			}
 		}
 
 		#endregion
