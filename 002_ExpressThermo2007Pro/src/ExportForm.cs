@@ -44,9 +44,7 @@ namespace ExpressThermo2007Pro
 			}
 			try
 			{
-				// The file's Signature element matches no table, so IgnoreSchema leaves it out.
-				ThermalMapDataSet test = new ThermalMapDataSet();
-				test.ReadXml(testFile, XmlReadMode.IgnoreSchema);
+				ThermalMapDataSet test = ThermalMapForm.OpenTestFile(testFile);
 				DataTable loggers = test.LogDataTable;
 				string[] headers = { "SN", "Layer", "VerticalPlane", "DepthPlane" };
 				int[] columns = new int[headers.Length];

@@ -42,9 +42,9 @@ namespace ThermalMapping
             // clear old data
             setup_Chart.Series.Clear();
 
-            //Surface + Colors
-            m_Surface = new MeshSurfaceSeries[nLayerY];
-            m_Dots = new MeshSurfaceSeries[nLayerY];
+            //Surface + Colors, in arrays of this chart's own: the fields of the same names are the map's
+            MeshSurfaceSeries[] m_Surface = new MeshSurfaceSeries[nLayerY];
+            MeshSurfaceSeries[] m_Dots = new MeshSurfaceSeries[nLayerY];
 
             // Each layer adds two series, so the chart holds 2 * nLayerY series before any walls
             // are added.

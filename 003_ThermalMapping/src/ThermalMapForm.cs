@@ -107,7 +107,7 @@ namespace ThermalMapping
 		}
 
 		/// <summary>Reads a test file, checking its signature as the map's own Open does (OpenFile).</summary>
-		internal static ThermalMapDataSet OpenTestFile(string path)
+		public static ThermalMapDataSet OpenTestFile(string path)
 		{
 			using (ThermalMapForm form = new ThermalMapForm())
 			using (FileStream file = File.OpenRead(path))

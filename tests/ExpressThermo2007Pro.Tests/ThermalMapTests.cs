@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ThermalMapping;
@@ -25,6 +27,20 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Call(map, "OpenFile", stream);
 				return Ui.Field<ThermalMapDataSet>(map, "setupDataSet");
 			}
+		}
+
+		/// <summary>Saves the wizard's default setup (one logger on the bus) as a signed test file.</summary>
+		string SaveSetup()
+		{
+			BusImage.DS1921(bus.Path, "000000000001", new DateTime(2026, 5, 4, 8, 0, 0), new double[] { 20 });
+			string setup = Path.Combine(bus.Path, "setup.msf");
+			Ui.Run(() =>
+			{
+				TestSetupWizardForm wizard = new TestSetupWizardForm();
+				wizard.Show();
+				Ui.Call(wizard, "saveButton_Click", null, EventArgs.Empty);
+			}, setup);
+			return setup;
 		}
 
 		[Fact]
@@ -63,17 +79,40 @@ namespace ExpressThermo2007Pro.Tests
 		[Fact]
 		public void RefusesTestFileWhoseDataWasChanged()
 		{
-			BusImage.DS1921(bus.Path, "000000000001", new DateTime(2026, 5, 4, 8, 0, 0), new double[] { 20 });
-			string setup = Path.Combine(bus.Path, "setup.msf");
-			Ui.Run(() =>
-			{
-				TestSetupWizardForm wizard = new TestSetupWizardForm();
-				wizard.Show();
-				Ui.Call(wizard, "saveButton_Click", null, EventArgs.Empty);
-			}, setup);
+			string setup = SaveSetup();
 			File.WriteAllText(setup, File.ReadAllText(setup).Replace("<VerticalCount>2</VerticalCount>", "<VerticalCount>3</VerticalCount>"));
 			Exception error = Assert.ThrowsAny<Exception>(() => Open(setup));
 			Assert.Contains("signature", (error.InnerException ?? error).Message);
+
+			// Export TMap file refuses it with the viewer's message.
+			List<string> shown = Ui.Run(() =>
+			{
+				ExportForm export = new ExportForm();
+				export.Show();
+				Ui.Click(export, "actionButton");
+			}, setup, Path.Combine(bus.Path, "test.csv"), "OK");
+			Assert.Equal((error.InnerException ?? error).Message, shown.Last());
+			Assert.False(File.Exists(Path.Combine(bus.Path, "test.csv")));
+		}
+
+		[Fact]
+		public void ReportSensorLayoutLeavesMapSurfaces()
+		{
+			string setup = SaveSetup();
+			Ui.Run(() =>
+			{
+				ThermalMapForm map = new ThermalMapForm();
+				// Open checks the file's signature, then stops at the check that an installed licence
+				// file exists (refused here) before it reads the loggers, so the map's values can't be
+				// had. The map's series are built as the open goes on past it; then the report builds
+				// its sensor layout, as print and preview do with "Print sensor layout" ticked.
+				Ui.Call(map, "openFileButton_Click", null, EventArgs.Empty);
+				Ui.Call(map, "SetupChart");
+				object surface = Ui.Field<object>(map, "m_Surface"), dots = Ui.Field<object>(map, "m_Dots");
+				Ui.Call(map, "buildReport");
+				Assert.Same(surface, Ui.Field<object>(map, "m_Surface"));
+				Assert.Same(dots, Ui.Field<object>(map, "m_Dots"));
+			}, setup, "OK");
 		}
 	}
 }

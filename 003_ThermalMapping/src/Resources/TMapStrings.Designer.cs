@@ -315,7 +315,7 @@ namespace ThermalMapping.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No logger data was read. Connect the next logger..
+        ///   Looks up a localized string similar to The logger serial number is not valid..
         /// </summary>
         internal static string msgInvalidiButton {
             get {
