@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -17,11 +18,25 @@ namespace ExpressThermo2007Pro.Tests
 	/// </summary>
 	internal static class Ui
 	{
+		// Every test body runs on one UI thread: Mono's WindowsFormsSynchronizationContext posts to
+		// the thread that first made it, so a BackgroundWorker reports its end only there.
+		static readonly BlockingCollection<Action> uiThread = StartUiThread();
+
+		static BlockingCollection<Action> StartUiThread()
+		{
+			BlockingCollection<Action> work = new BlockingCollection<Action>();
+			Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			return work;
+		}
+
 		public static List<string> Run(Action body, params string[] answers)
 		{
 			Exception error = null;
 			List<string> shown = new List<string>();
-			Thread thread = new Thread(() =>
+			Action test = () =>
 			{
 				Queue<string> queue = new Queue<string>(answers);
 				HashSet<Form> answered = new HashSet<Form>();
@@ -76,10 +91,12 @@ namespace ExpressThermo2007Pro.Tests
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 						try { form.Dispose(); } catch (NullReferenceException) { }
 				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			};
+			using (ManualResetEvent done = new ManualResetEvent(false))
+			{
+				uiThread.Add(() => { try { test(); } finally { done.Set(); } });
+				done.WaitOne();
+			}
 			if (error != null)
 				throw new Exception(error.Message, error);
 			return shown;
