@@ -118,7 +118,7 @@ namespace ConcreteMaturity
 			public bool IsMaturityCurveNameNull() { return IsNull("MaturityCurveName"); }
 		}
 
-		// The project's maturity curve, the same points as a MaturityCurveDataSet curve file.
+		// The project's maturity curve, the same points as a MaturityCurveDataSet curve file, strengths in MPa.
 		public class MaturityCurveDataTableDataTable : TypedTableBase<MaturityCurveDataTableRow>
 		{
 			public MaturityCurveDataTableDataTable()

@@ -1,14 +1,17 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ConcreteMaturity
 {
 	/// <summary>
 	/// Concrete maturity > Setup project: edits the project's details in ProjectDataTable (its first row).
-	/// OK writes the boxes into that row, adding it when the table is empty, and sets ChangesOccured when
-	/// a value changed; closing otherwise leaves the table untouched.
+	/// The maturity curve is chosen from a curve file (as the curve editor saves it). OK writes the boxes
+	/// into that row, adding it when the table is empty, puts a chosen curve's points into
+	/// MaturityCurveDataTable, and sets ChangesOccured when a value changed; closing otherwise leaves the
+	/// tables untouched.
 	/// </summary>
 	public class SetupProjectForm : Form
 	{
@@ -17,7 +20,9 @@ namespace ConcreteMaturity
 		private TextBox[] boxes = new TextBox[columns.Length];
 
 		public ConcreteMaturityDataSet.ProjectTableDataTable ProjectDataTable;
+		public ConcreteMaturityDataSet.MaturityCurveDataTableDataTable MaturityCurveDataTable;
 		public bool ChangesOccured;
+		private MaturityCurveDataSet curve;
 
 		public SetupProjectForm()
 		{
@@ -39,6 +44,17 @@ namespace ConcreteMaturity
 				boxes[i].Multiline = notes;
 				boxes[i].ScrollBars = notes ? ScrollBars.Vertical : ScrollBars.None;
 				boxes[i].SetBounds(110, y, 260, notes ? 60 : 20);
+				if (columns[i] == "MaturityCurveName")
+				{
+					// The curve is chosen from a file, not typed.
+					boxes[i].ReadOnly = true;
+					boxes[i].Width = 228;
+					Button curveButton = new Button();
+					curveButton.SetBounds(344, y - 1, 26, 22);
+					curveButton.Text = "...";
+					curveButton.Click += new EventHandler(curveButton_Click);
+					Controls.Add(curveButton);
+				}
 				Controls.Add(label);
 				Controls.Add(boxes[i]);
 				y += notes ? 68 : 28;
@@ -80,11 +96,41 @@ namespace ConcreteMaturity
 					ChangesOccured = true;
 				}
 			}
+			// A chosen curve replaces the project's points, their strengths kept in MPa.
+			if (curve != null)
+			{
+				MaturityCurveDataTable.Clear();
+				foreach (MaturityCurveDataSet.MaturityCurveDataTableRow point in curve.MaturityCurveDataTable)
+					MaturityCurveDataTable.Rows.Add(point.TTF, curve.UnitTable[0].MPAs ? point.Strength : point.Strength * 0.0068947);
+				ChangesOccured = true;
+			}
 			if (ChangesOccured && row.RowState == DataRowState.Detached)
 			{
 				ProjectDataTable.Rows.Add(row);
 			}
 			Close();
+		}
+
+		private void curveButton_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = Resources.Strings.fileDialogFilter;
+			openFileDialog.Title = Resources.Strings.openFileDialogTitle;
+			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			try
+			{
+				curve = new MaturityCurveDataSet();
+				curve.ReadXml(openFileDialog.FileName);
+				boxes[Array.IndexOf(columns, "MaturityCurveName")].Text = Path.GetFileNameWithoutExtension(openFileDialog.FileName);
+			}
+			catch (Exception ex)
+			{
+				curve = null;
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 	}
 }

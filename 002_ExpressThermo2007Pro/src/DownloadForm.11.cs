@@ -652,10 +652,10 @@ namespace ExpressThermo2007Pro
                     if (sampleTime >= analyseFromDateTimePicker.Value && sampleTime <= analyseToDateTimePicker.Value)
                     {
                         // The first sample inside the analysis window starts at 0. Each later one
-                        // adds (T minus datum) to the previous index. For example, with datum -10
-                        // and samples 20 and 22, the values run 0, 30, 62. Samples outside the
-                        // window stay 0, and a window that starts mid-log leaves earlier entries
-                        // at 0 so that x-1 is always valid.
+                        // adds (T minus datum) times the sample interval in hours to the previous
+                        // index. For example, with datum -10 and 30-minute samples 20 and 22, the
+                        // values run 0, 16. Samples outside the window stay 0, and a window that
+                        // starts mid-log leaves earlier entries at 0 so that x-1 is always valid.
                         if (firstSampleOfContinuousLogFile)
                         {
                             validValueforTTFCalculation[channel][x] = 0;
@@ -665,7 +665,7 @@ namespace ExpressThermo2007Pro
                         {
                             // No clamp is applied: temperatures below the datum make this sum
                             // decrease.
-                            validValueforTTFCalculation[channel][x] = (value2 - Decimal.ToDouble(nurseSaulDatumTValue.Value) + validValueforTTFCalculation[channel][x - 1]);
+                            validValueforTTFCalculation[channel][x] = (value2 - Decimal.ToDouble(nurseSaulDatumTValue.Value)) * sampleRate / 3600.0 + validValueforTTFCalculation[channel][x - 1];
                         }
 
                         // performs the spline equation calculation if there has been a spline curve set-up
@@ -788,14 +788,14 @@ namespace ExpressThermo2007Pro
                         else
                         {
                             // The exponent is -(Ea in kJ converted to J)/R times (1/T - 1/Tref),
-                            // using 273 as the Kelvin offset. It is raised as a power of 10, not
-                            // e. For example, with T equal to Tref the exponent is 0, so the step
-                            // adds 1.
+                            // using 273 as the Kelvin offset, and the factor is e raised to it.
+                            // For example, with T equal to Tref the factor is 1, so a 30-minute
+                            // step adds 0.5 hours.
                             value3 = (-((double)arrheniusActivationEnergyValue.Value * 1000) / R) * ((1 / (273 + value2)) - (1 / (273 + (double)arrheniusTrefValue.Value)));
-                            value4 = Math.Pow(10, value3);
-                            // value5 accumulates the per-sample factors, so the first windowed
-                            // sample is 0 and each later one adds its factor.
-                            value5 += value4;
+                            value4 = Math.Exp(value3);
+                            // value5 accumulates the factors times the sample interval in hours
+                            // (the equivalent age), so the first windowed sample is 0.
+                            value5 += value4 * sampleRate / 3600.0;
                             validValueforTTFCalculation[channel][x] = value5;
                         }
 

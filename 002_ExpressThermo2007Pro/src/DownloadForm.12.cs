@@ -20,10 +20,30 @@ namespace ExpressThermo2007Pro{
 				// Strips the folder and the last four characters, meant for the extension:
 				// "C:\data\curve.xml" shows as "curve".
 				maturityCurveTextBox.Text = maturityCurveFileName.Substring(openFileDialog.FileName.LastIndexOf("\\") + 1, openFileDialog.FileName.Length - openFileDialog.FileName.LastIndexOf("\\") - 1 - 4);
-				MaturityCurveDataSet data = new MaturityCurveDataSet();
-				data.ReadXml(openFileDialog.FileName);
+				buildMaturityCurveSpline();
+				// Only one method is recomputed; Nurse-Saul wins if both boxes are checked.
+				if(calculateNurseSaulCheckBox.Checked)
+					calculateNurseSaulTTFValue();
+				else if(calculateArrheniusCheckBox.Checked)
+					calculateArrheniusTTFValue();
+			}
+			catch{}
+		}
+		/// <summary>
+		/// Builds splineCoefficients from the curve in use: the curve file chosen, or else the curve
+		/// the project handed over (MaturityCurveDataTable, strengths in MPa).
+		/// </summary>
+		private void buildMaturityCurveSpline(){
+			MaturityCurveDataSet data = new MaturityCurveDataSet();
+			if(maturityCurveFileName != null)
+				data.ReadXml(maturityCurveFileName);
+			else{
+				foreach(System.Data.DataRow point in _maturityCurveDataTable.Rows)
+					data.MaturityCurveDataTable.Rows.Add(point.ItemArray);
+				data.UnitTable.Rows.Add(true);
+			}
                 int i;
-                // Converts only when the saved display unit and the file's unit differ, so the
+                // Converts only when the saved display unit and the curve's unit differ, so the
                 // spline is built in the unit the user sees. 1000 psi * 0.0068947 = 6.8947 MPa.
                 if((Properties.Settings.Default.ConcreteStrenghtMPA) && (!data.UnitTable[0].MPAs)){
 					for(i = 0; i < data.MaturityCurveDataTable.Rows.Count; i++){
@@ -42,15 +62,8 @@ namespace ExpressThermo2007Pro{
 					strengthValues[i] = data.MaturityCurveDataTable[i].Strength;
 				}
 				// The spline maps TTF to strength using the rows in file order, and the TTF
-				// recalculation below uses these coefficients.
+				// recalculations use these coefficients.
 				spline3.buildakimaspline(ttfValues, strengthValues, data.MaturityCurveDataTable.Rows.Count, ref splineCoefficients);
-				// Only one method is recomputed; Nurse-Saul wins if both boxes are checked.
-				if(calculateNurseSaulCheckBox.Checked)
-					calculateNurseSaulTTFValue();
-				else if(calculateArrheniusCheckBox.Checked)
-					calculateArrheniusTTFValue();
-			}
-			catch{}
 		}
 		#endregion member functions
 		#region event handlers
@@ -76,28 +89,9 @@ namespace ExpressThermo2007Pro{
 			// Runs only when a curve has been loaded and not cleared.
 			if(maturityCurveTextBox.Text != ""){
 				try{
-					MaturityCurveDataSet data = new MaturityCurveDataSet();
-					// Re-reads the file so the conversion always starts from the file's stored
-					// unit. Converting the values already in memory would apply the factor twice.
-					data.ReadXml(maturityCurveFileName);
-					int i;
-					if((Properties.Settings.Default.ConcreteStrenghtMPA) && (!data.UnitTable[0].MPAs)){
-						for(i = 0; i < data.MaturityCurveDataTable.Rows.Count; i++){
-							data.MaturityCurveDataTable[i].Strength = data.MaturityCurveDataTable[i].Strength * 0.0068947;
-						}
-					}
-					else if ((!Properties.Settings.Default.ConcreteStrenghtMPA) && (data.UnitTable[0].MPAs)){
-						for(i = 0; i < data.MaturityCurveDataTable.Rows.Count; i++){
-							data.MaturityCurveDataTable[i].Strength = data.MaturityCurveDataTable[i].Strength / 0.0068947;
-						}
-					}
-					double[] ttfValues = new double[data.MaturityCurveDataTable.Rows.Count];
-					double[] strengthValues = new double[data.MaturityCurveDataTable.Rows.Count];
-					for(i = 0; i < data.MaturityCurveDataTable.Rows.Count; i++){
-						ttfValues[i] = data.MaturityCurveDataTable[i].TTF;
-						strengthValues[i] = data.MaturityCurveDataTable[i].Strength;
-					}
-					spline3.buildakimaspline(ttfValues, strengthValues, data.MaturityCurveDataTable.Rows.Count, ref splineCoefficients);
+					// Re-reads the curve so the conversion always starts from its stored unit.
+					// Converting the values already in memory would apply the factor twice.
+					buildMaturityCurveSpline();
 					if(calculateNurseSaulCheckBox.Checked)
 						calculateNurseSaulTTFValue();
 					else if(calculateArrheniusCheckBox.Checked)

@@ -420,10 +420,7 @@ namespace ExpressThermo2007Pro
                 statsTempAveUnitLabel.Text = "ºF";
                 statsTempStdDevUnitLabel.Text = "ºF";
             }
-            // This column-2 header is also set on temperature-only and probe grids, where column 2
-            // is not humidity.
             logDataGridView.Columns[0].HeaderText = Strings.tableDateTimeColHeader;
-            logDataGridView.Columns[2].HeaderText = Strings.tableHumColHeader;
 
             #endregion
         }

@@ -459,8 +459,7 @@ namespace ExpressThermo2007Pro
 
 		private void iButtonNameLabel_Click(object sender, System.EventArgs e)
 		{
-			// A new Leave handler is attached on every click. Return and Escape detach only one of
-			// them, so repeated edits can start the worker more than once.
+			// A Leave handler is attached on every click; Leave, Return and Escape each detach it.
 			iButtonNameTextBox.Leave += new EventHandler(iButtonNameTextBox_Leave);
 			//Make the edit field visible and hide the label so it is out of the way 
 			iButtonNameLabel.Visible = false;
@@ -473,6 +472,7 @@ namespace ExpressThermo2007Pro
 
 		private void iButtonNameTextBox_Leave(object sender, System.EventArgs e)
 		{
+			iButtonNameTextBox.Leave -= new EventHandler(iButtonNameTextBox_Leave);
 			//Start updateNameBW to write the modifed name to the iButton
 			if (!updateNameBW.IsBusy && !cancelUpdateName)
 				updateNameBW.RunWorkerAsync();
@@ -574,8 +574,7 @@ namespace ExpressThermo2007Pro
 			for (; i < name.Length; i++)
 			{
 				// Each character of the name becomes one byte, so only characters up to 255
-				// survive the cast. A name longer than 31 characters overflows the 32-byte buffer
-				// or overwrites the CRC slot.
+				// survive the cast. The name box's MaxLength (31) keeps the name off the CRC slot.
 				new_name[i] = (byte)char.Parse(name.Substring(i, 1));
 			}
 

@@ -321,7 +321,17 @@ namespace ExpressThermo2007Pro
         public ConcreteMaturityDataSet.MaturityCurveDataTableDataTable MaturityCurveDataTable
         {
             // The table is stored by reference; changes made through it elsewhere show up here.
-            set { _maturityCurveDataTable = value; }
+            // A curve with points (the project's, handed over after its name) is shown and used
+            // as one chosen from a file.
+            set
+            {
+                _maturityCurveDataTable = value;
+                if (value.Rows.Count > 0)
+                {
+                    maturityCurveTextBox.Text = _maturityCurveName;
+                    buildMaturityCurveSpline();
+                }
+            }
             get { return _maturityCurveDataTable; }
         }
 

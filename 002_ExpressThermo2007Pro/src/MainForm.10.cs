@@ -737,6 +737,7 @@ namespace ExpressThermo2007Pro
             ConcreteMaturity.SetupProjectForm setupProjectForm = new ConcreteMaturity.SetupProjectForm();
 
             setupProjectForm.ProjectDataTable = this._concreteDataSet.ProjectTable;
+            setupProjectForm.MaturityCurveDataTable = this._concreteDataSet.MaturityCurveDataTable;
 
             setupProjectForm.FormClosing += new FormClosingEventHandler(_SetupProjectForm_FormClosing);
 

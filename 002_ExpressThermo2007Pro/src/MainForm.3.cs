@@ -185,9 +185,7 @@ namespace ExpressThermo2007Pro {
             downloadForm.DS9108 = true;
             if (_concreteDataSet.ProjectTable.Rows.Count > 0 && !_concreteDataSet.ProjectTable[0].IsMaturityCurveNameNull()) {
               downloadForm.MaturityCurveName = _concreteDataSet.ProjectTable[0].MaturityCurveName;
-              // DataTable.Clone copies the table's columns only, not its rows. The form gets an
-              // empty curve table with the same schema.
-              downloadForm.MaturityCurveDataTable = (ConcreteMaturityDataSet.MaturityCurveDataTableDataTable)_concreteDataSet.MaturityCurveDataTable.Clone();
+              downloadForm.MaturityCurveDataTable = (ConcreteMaturityDataSet.MaturityCurveDataTableDataTable)_concreteDataSet.MaturityCurveDataTable.Copy();
             }
           }
           else {
@@ -404,7 +402,7 @@ namespace ExpressThermo2007Pro {
           downloadForm.DS9108 = true;
           if (_concreteDataSet.ProjectTable.Rows.Count > 0 && !_concreteDataSet.ProjectTable[0].IsMaturityCurveNameNull()) {
             downloadForm.MaturityCurveName = _concreteDataSet.ProjectTable[0].MaturityCurveName;
-            downloadForm.MaturityCurveDataTable = (ConcreteMaturityDataSet.MaturityCurveDataTableDataTable)_concreteDataSet.MaturityCurveDataTable.Clone();
+            downloadForm.MaturityCurveDataTable = (ConcreteMaturityDataSet.MaturityCurveDataTableDataTable)_concreteDataSet.MaturityCurveDataTable.Copy();
           }
         }
         else {

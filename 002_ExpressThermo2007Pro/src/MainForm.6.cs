@@ -32,7 +32,7 @@ namespace ExpressThermo2007Pro
 		/// </summary>
         private string sk = ThermalMapping.ThermalMapForm.sk;
 		public string LicencePath;
-		private ConcreteMaturityDataSet _concreteDataSet;
+		private ConcreteMaturityDataSet _concreteDataSet = new ConcreteMaturityDataSet();
 
 		public string[] AddressArray { get; set; }
 		public iButtonDS1921[] ThermochronArray { get; set; }

@@ -19,7 +19,7 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>The main window as the program starts it, once its start-up has run.</summary>
-		static MainForm StartMainForm()
+		internal static MainForm StartMainForm()
 		{
 			MainForm main = new MainForm(new string[0]);
 			main.LicencePath = "ExpressThermo2007.lic";
@@ -29,7 +29,7 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>Waits until the main window has finished reading (its menu is back on).</summary>
-		static void WaitForDownload(MainForm main)
+		internal static void WaitForDownload(MainForm main)
 		{
 			BackgroundWorker worker = Ui.Field<BackgroundWorker>(main, "downloadLogBW");
 			DateTime limit = DateTime.Now.AddSeconds(30), settled = DateTime.Now.AddSeconds(1);
@@ -41,6 +41,27 @@ namespace ExpressThermo2007Pro.Tests
 			while ((worker.IsBusy || !Ui.Field<MenuStrip>(main, "menuStrip1").Enabled || DateTime.Now < settled) && DateTime.Now < limit);
 		}
 
+		/// <summary>
+		/// Reads the logger and opens its download window behind the licence check: as
+		/// initComunication leaves it once the licence has accepted the logger, and as
+		/// downloadToolStripMenuItemHandler goes on (the licence check of each bus scan refuses it).
+		/// </summary>
+		internal static DownloadForm ReadLogger(MainForm main, string rom)
+		{
+			USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
+			Assert.True(adapter.OpenPort());
+			Ui.Set(main, "adapter", adapter);
+			main.AddressArray = new[] { rom };
+			Ui.Set(main, "devicesConnectedCounter", 1);
+			Ui.Call(main, "getiButton", rom);
+			DownloadForm window = new DownloadForm();
+			window.Tag = "Live";
+			window.ThisSerial = rom;
+			window.initDownloadForm(main.ThermochronArray.Single().MissionParameters, false, false);
+			WaitForDownload(main);
+			return window;
+		}
+
 		[Fact]
 		public void ReadsLoggerSavesAndReopensMission()
 		{
@@ -50,23 +71,9 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = StartMainForm();
-				// As initComunication leaves it once the licence has accepted the logger.
-				USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
-				Assert.True(adapter.OpenPort());
-				Ui.Set(main, "adapter", adapter);
-				main.AddressArray = new[] { rom };
-				Ui.Set(main, "devicesConnectedCounter", 1);
-				Ui.Call(main, "getiButton", rom);
+				ReadLogger(main, rom);
 				iButtonDS1921 logger = main.ThermochronArray.Single();
 				Assert.Equal(temperatures.Length, logger.MissionParameters.missionSamples);
-				// Its download window is refused by the licence check of each bus scan; the read
-				// goes on behind it, as downloadToolStripMenuItemHandler goes on once the logger is
-				// accepted.
-				DownloadForm window = new DownloadForm();
-				window.Tag = "Live";
-				window.ThisSerial = rom;
-				window.initDownloadForm(logger.MissionParameters, false, false);
-				WaitForDownload(main);
 				Assert.Equal(temperatures, logger.Log);
 
 				Ui.Call(main, "SaveToFileHandler", logger, null, "", "");
