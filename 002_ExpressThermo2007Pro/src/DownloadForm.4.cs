@@ -716,6 +716,8 @@ namespace ExpressThermo2007Pro
             // Estimates how many rows fit, taking about 30 px for the header and 21 px per row.
             // When there are more rows than that, the date column is narrowed to 134 px,
             // presumably to make room for the vertical scrollbar.
+            // Under Mono the grid's disposal clears its columns and then raises RowsRemoved.
+            if (logDataGridView.Columns["dateTime"] == null) return;
             int actualRows = (logDataGridView.Height - 30) / 21;
             if (logDataGridView.RowCount > actualRows) logDataGridView.Columns["dateTime"].Width = 134;
             else logDataGridView.Columns["dateTime"].Width = 150;

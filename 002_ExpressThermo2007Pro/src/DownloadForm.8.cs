@@ -180,10 +180,10 @@ namespace ExpressThermo2007Pro
         {
         switch (_MissionStatus.iButtonFamily)
           {
-          case iButtonFamily.DS1921H:
+          case iButtonFamily.DS1921G:
             rangeInc = -40;
             break;
-          case iButtonFamily.DS1921G:
+          case iButtonFamily.DS1921H:
             rangeInc = 15;
             break;
           case iButtonFamily.DS1921Z:
@@ -217,12 +217,12 @@ namespace ExpressThermo2007Pro
             rangeInc = -20;
             break;
           }
-        // Every bin is 1.5 degrees wide and half-open, [lower, upper). For example, DS1921H in
+        // Every bin is 1.5 degrees wide and half-open, [lower, upper). For example, DS1921G in
         // Celsius gives 84 bins: -40 up to -40+1.5*84 = 86. A value at or above the last upper
         // edge, or below rangeInc, is not counted.
         switch (_MissionStatus.iButtonFamily)
           {
-          case iButtonFamily.DS1921H:
+          case iButtonFamily.DS1921G:
             for (i1 = 0; i1 < 84; i1++)
               {
               bars[i1] = rangeInc + 1.5f * i1;
@@ -233,7 +233,7 @@ namespace ExpressThermo2007Pro
               }
             numOfBars = 84;
             break;
-          case iButtonFamily.DS1921G:
+          case iButtonFamily.DS1921H:
             for (i1 = 0; i1 < 20; i1++)
               {
               bars[i1] = rangeInc + 1.5f * i1;
@@ -372,10 +372,10 @@ namespace ExpressThermo2007Pro
         {
         switch (_MissionStatus.iButtonFamily)
           {
-          case iButtonFamily.DS1921H:
+          case iButtonFamily.DS1921G:
             rangeInc = -104;
             break;
-          case iButtonFamily.DS1921G:
+          case iButtonFamily.DS1921H:
             rangeInc = 59;
             break;
           case iButtonFamily.DS1921Z:
@@ -412,7 +412,7 @@ namespace ExpressThermo2007Pro
 
         switch (_MissionStatus.iButtonFamily)
           {
-          case iButtonFamily.DS1921H:
+          case iButtonFamily.DS1921G:
             for (i1 = 0; i1 < 193; i1++)
               {
               bars[i1] = rangeInc + 1.5f * i1;
@@ -423,7 +423,7 @@ namespace ExpressThermo2007Pro
               }
             numOfBars = 193;
             break;
-          case iButtonFamily.DS1921G:
+          case iButtonFamily.DS1921H:
             for (i1 = 0; i1 < 38; i1++)
               {
               bars[i1] = rangeInc + 1.5f * i1;

@@ -125,7 +125,7 @@ namespace ExpressThermo2007Pro
             MissionStatus miStat = null;
 			double[] pouchTemp = null;
 			double[] humilityTemp = null;
-			SymbolType symb = SymbolType.None;
+			SymbolType symb = SymbolType.Square;
 			Color l_Colour = Color.Empty;
 
 			//Adds new colour if number of thermochrons mapped in file and line automatically jumps

@@ -38,13 +38,6 @@ namespace ExpressThermo2007Pro
             double avgHum = 0.0;
             double stdDev = 0.0;
             double maxTemp, minTemp, maxHum, minHum;
-            // Seeds for the running maximum and minimum, chosen so the first in-window sample
-            // replaces them. They are given in Celsius and converted below when the display is in
-            // Fahrenheit.
-            maxTemp = -40.0;
-            minTemp = 85.0;
-            maxHum = 0.0;
-            minHum = 100.0;
             stdDev = 0.0;
             DateTime maxTempTimestamp = default(DateTime), minTempTimestamp = default(DateTime), maxHumTimestamp = default(DateTime), minHumTimestamp = default(DateTime);
             DateTime[] dateTimes = new DateTime[1];
@@ -57,10 +50,6 @@ namespace ExpressThermo2007Pro
             else
             {
                 tempUnit = "ºF";
-                // Celsius to Fahrenheit: 85 ºC seeds the minimum at 185 ºF, while -40 ºC maps to
-                // -40 ºF, so the maximum seed is unchanged.
-                minTemp = minTemp * 1.8 + 32.0;
-                maxTemp = maxTemp * 1.8 + 32.0;
             }
 
             iButtonDS1921 thermochron = null;
@@ -73,6 +62,20 @@ namespace ExpressThermo2007Pro
 
             for (int i = 0; i < loggersList.Length; i++)
             {
+                // Seeds for this logger's running maximum and minimum, chosen so the first
+                // in-window sample replaces them. They are given in Celsius and converted when the
+                // display is in Fahrenheit.
+                maxTemp = -40.0;
+                minTemp = 85.0;
+                maxHum = 0.0;
+                minHum = 100.0;
+                if (!Settings.Default.OptionsCelsius)
+                {
+                    // Celsius to Fahrenheit: 85 ºC seeds the minimum at 185 ºF, while -40 ºC maps to
+                    // -40 ºF, so the maximum seed is unchanged.
+                    minTemp = minTemp * 1.8 + 32.0;
+                    maxTemp = maxTemp * 1.8 + 32.0;
+                }
                 missionSummaryTableRow = printedReportDataSet.MissionSummaryTable.NewMissionSummaryTableRow();
                 globalTableRow = printedReportDataSet.GlobalTable.NewGlobalTableRow();
                 loggersListDataTableRow = printedReportDataSet.LoggersListDataTable.NewLoggersListDataTableRow();

@@ -338,7 +338,11 @@ namespace ExpressThermo2007Pro
 					// Grid column names differ from the data column names, so each known column is
 					// mapped by hand. The degree sign is removed from temperature-like headers
 					// before export; any other column must have a grid column with the same name.
-					if (dataGridTable.Columns[a].ColumnName == "Temperature")
+					if (dataGridTable.Columns[a].ColumnName == "DateTime")
+					{
+						header[a] = tempDataGrid.Columns["dateTime"].HeaderText;
+					}
+					else if (dataGridTable.Columns[a].ColumnName == "Temperature")
 					{
 						header[a] = tempDataGrid.Columns["temperatureCol"].HeaderText.Replace("º", "");
 					}

@@ -290,8 +290,9 @@ namespace ExpressThermo2007Pro
                     FileStream file2ReadStream = null;
                     try
                     {
-                        // FileToReadPath is not assigned in this branch. The upgrade save below
-                        // uses whatever value the field already holds.
+                        // Set before opening: the window opened from this file and the upgrade save
+                        // below both take their path from FileToReadPath.
+                        FileToReadPath = filePath;
                         file2ReadStream = File.Open(filePath, FileMode.Open);
                         int lastBarPosition = filePath.LastIndexOf("\\");
                         FileName = filePath.Substring(lastBarPosition + 1, filePath.Length - 4 - (lastBarPosition + 1));

@@ -31,6 +31,7 @@ namespace ExpressThermo2007Pro
        public MainForm(string[] args)
        {
            InitializeComponent();
+           helpProvider1.HelpNamespace = Application.StartupPath + "\\expressthermo2007.chm";
            ArgPathOfFile = args;
 
            _dockingManager = new DockingManager(this);

@@ -123,16 +123,18 @@ namespace ExpressThermo2007Pro
             DateTime[] logTimeTable, DateTime analyseFrom, DateTime analyseTo)
         {
             double total = 0;
+            int samples = 0;
             
             for (int i = 0; i < samplesLogged; i++)
             {
                 if (logTimeTable[i] >= analyseFrom && logTimeTable[i] <= analyseTo)
                 {
                     total += Math.Pow(log_datatable[i] - average, 2);
+                    samples++;
                 }
             }
             
-            stdDevValue = Math.Sqrt(total / (samplesLogged - 1));
+            stdDevValue = Math.Sqrt(total / (samples - 1));
 
             // Ver se stdDev é igual a NaN (not a number)
             try

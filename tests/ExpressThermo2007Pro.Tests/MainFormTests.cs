@@ -19,7 +19,7 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>The main window as the program starts it, once its start-up has run.</summary>
-		static MainForm StartMainForm()
+		internal static MainForm StartMainForm()
 		{
 			MainForm main = new MainForm(new string[0]);
 			main.LicencePath = "ExpressThermo2007.lic";
@@ -41,6 +41,28 @@ namespace ExpressThermo2007Pro.Tests
 			while ((worker.IsBusy || !Ui.Field<MenuStrip>(main, "menuStrip1").Enabled || DateTime.Now < settled) && DateTime.Now < limit);
 		}
 
+		/// <summary>Reads a logger of the simulated bus, as the main window does once the licence has accepted it.</summary>
+		internal static iButtonDS1921 ReadLogger(MainForm main, string rom)
+		{
+			// As initComunication leaves it once the licence has accepted the logger.
+			USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
+			Assert.True(adapter.OpenPort());
+			Ui.Set(main, "adapter", adapter);
+			main.AddressArray = new[] { rom };
+			Ui.Set(main, "devicesConnectedCounter", 1);
+			Ui.Call(main, "getiButton", rom);
+			iButtonDS1921 logger = main.ThermochronArray.Single();
+			// Its download window is refused by the licence check of each bus scan; the read
+			// goes on behind it, as downloadToolStripMenuItemHandler goes on once the logger is
+			// accepted.
+			DownloadForm window = new DownloadForm();
+			window.Tag = "Live";
+			window.ThisSerial = rom;
+			window.initDownloadForm(logger.MissionParameters, false, false);
+			WaitForDownload(main);
+			return logger;
+		}
+
 		[Fact]
 		public void ReadsLoggerSavesAndReopensMission()
 		{
@@ -50,23 +72,8 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = StartMainForm();
-				// As initComunication leaves it once the licence has accepted the logger.
-				USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
-				Assert.True(adapter.OpenPort());
-				Ui.Set(main, "adapter", adapter);
-				main.AddressArray = new[] { rom };
-				Ui.Set(main, "devicesConnectedCounter", 1);
-				Ui.Call(main, "getiButton", rom);
-				iButtonDS1921 logger = main.ThermochronArray.Single();
+				iButtonDS1921 logger = ReadLogger(main, rom);
 				Assert.Equal(temperatures.Length, logger.MissionParameters.missionSamples);
-				// Its download window is refused by the licence check of each bus scan; the read
-				// goes on behind it, as downloadToolStripMenuItemHandler goes on once the logger is
-				// accepted.
-				DownloadForm window = new DownloadForm();
-				window.Tag = "Live";
-				window.ThisSerial = rom;
-				window.initDownloadForm(logger.MissionParameters, false, false);
-				WaitForDownload(main);
 				Assert.Equal(temperatures, logger.Log);
 
 				Ui.Call(main, "SaveToFileHandler", logger, null, "", "");

@@ -23,6 +23,9 @@ namespace ExpressThermo2007Pro.Tests
 			List<string> shown = new List<string>();
 			Thread thread = new Thread(() =>
 			{
+				// BackgroundWorkers report back on this thread (see ThreadContext).
+				WindowsFormsSynchronizationContext.AutoInstall = false;
+				SynchronizationContext.SetSynchronizationContext(new ThreadContext());
 				Queue<string> queue = new Queue<string>(answers);
 				HashSet<Form> answered = new HashSet<Form>();
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -46,7 +49,7 @@ namespace ExpressThermo2007Pro.Tests
 					if (fileName != null)
 					{
 						fileName.Text = answer;
-						answer = modal.Text.StartsWith("Save") ? "Save" : "Open";
+						answer = controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open";
 					}
 					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
 					if (button == null)
@@ -72,9 +75,9 @@ namespace ExpressThermo2007Pro.Tests
 				finally
 				{
 					timer.Dispose();
-					// The test's windows go with it; what their disposal raises under Mono is no part of the test.
+					// The test's windows go with it.
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						try { form.Dispose(); } catch (NullReferenceException) { }
+						form.Dispose();
 				}
 			});
 			thread.SetApartmentState(ApartmentState.STA);
@@ -83,6 +86,35 @@ namespace ExpressThermo2007Pro.Tests
 			if (error != null)
 				throw new Exception(error.Message, error);
 			return shown;
+		}
+
+		/// <summary>
+		/// Runs what is posted back (a BackgroundWorker's completion) on the thread that made it. Mono's
+		/// own context posts to the first thread that used Windows Forms, gone after the first test.
+		/// </summary>
+		sealed class ThreadContext : SynchronizationContext
+		{
+			readonly Control control = new Control();
+
+			public ThreadContext()
+			{
+				control.CreateControl();
+			}
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				control.BeginInvoke(d, state);
+			}
+
+			public override void Send(SendOrPostCallback d, object state)
+			{
+				control.Invoke(d, state);
+			}
+
+			public override SynchronizationContext CreateCopy()
+			{
+				return this;
+			}
 		}
 
 		/// <summary>A window's caption and, for a message box, its text.</summary>
