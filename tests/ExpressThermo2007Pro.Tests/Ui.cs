@@ -61,7 +61,7 @@ namespace ExpressThermo2007Pro.Tests
 					if (fileName != null)
 					{
 						fileName.Text = answer;
-						answer = modal.Text.StartsWith("Save") ? "Save" : "Open";
+						answer = controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open";
 					}
 					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
 					if (button == null)
@@ -87,9 +87,9 @@ namespace ExpressThermo2007Pro.Tests
 				finally
 				{
 					timer.Dispose();
-					// The test's windows go with it; what their disposal raises under Mono is no part of the test.
+					// The test's windows go with it.
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						try { form.Dispose(); } catch (NullReferenceException) { }
+						form.Dispose();
 				}
 			};
 			using (ManualResetEvent done = new ManualResetEvent(false))
