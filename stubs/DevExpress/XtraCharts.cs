@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraCharts: the chart model a report's XRChart holds (series with their data
 // members and views, the XY diagram with its axes, ranges, titles and constant lines, the legend). It only
-// keeps what the code sets; nothing here draws.
+// keeps what the code sets; the report's XRChart draws the series.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

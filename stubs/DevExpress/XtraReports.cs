@@ -4,9 +4,10 @@
 // page, group headers, each detail band once per row of its DataMember table and in the columns of its
 // MultiColumn, then the detail reports by Level), fills each "Text" binding from the DataSource and raises
 // BeforePrint, which a handler may cancel. PrintDialog and ShowPreviewDialog go through WinForms' print
-// dialog and print preview and draw each page's controls' text (and pictures and lines). LoadLayout reads
-// what the designer stand-in (UserDesigner.cs) saved.
+// dialog and print preview and draw each page's controls' text (and pictures, lines and charts) on a picture
+// of the page, which they print. LoadLayout reads what the designer stand-in (UserDesigner.cs) saved.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -185,9 +186,15 @@ namespace DevExpress.XtraReports.UI
 		public bool CanGrow { get; set; }
 	}
 
-	/// <summary>Holds the chart the code builds; it is not drawn.</summary>
+	/// <summary>
+	/// Holds the chart the code builds and draws it plainly: the axes with the values at their ends and one
+	/// line per series through its bound rows (argument, first value member). Series on another value axis
+	/// than the diagram's own are scaled apart, with their values at the right.
+	/// </summary>
 	public class XRChart : XRControl
 	{
+		static readonly Color[] palette = { Color.Red, Color.Blue, Color.Green, Color.DarkOrange, Color.Purple, Color.Brown };
+
 		public SeriesCollection Series { get; } = new SeriesCollection();
 		public XYDiagram Diagram { get; set; }
 		public string AppearanceName { get; set; }
@@ -199,6 +206,57 @@ namespace DevExpress.XtraReports.UI
 		{
 			get { return Series.ToArray(); }
 			set { Series.Clear(); Series.AddRange(value); }
+		}
+
+		/// <summary>The series' rows (a table or rows) as (argument, x, y); rows lacking a value are left out.</summary>
+		static List<Tuple<object, double, double>> Points(Series s)
+		{
+			var rows = s.DataSource is DataTable t ? t.Rows.Cast<DataRow>() : (s.DataSource as IEnumerable)?.OfType<DataRow>() ?? new DataRow[0];
+			return rows.Where(r => s.ValueDataMembers.Count > 0 && r[s.ArgumentDataMember] != DBNull.Value && r[s.ValueDataMembers[0]] != DBNull.Value)
+				.Select(r => Tuple.Create(r[s.ArgumentDataMember], Convert.ToDouble(r[s.ValueDataMembers[0]])))
+				.Select(p => Tuple.Create(p.Item1, p.Item1 is DateTime d ? d.ToOADate() : Convert.ToDouble(p.Item1), p.Item2)).ToList();
+		}
+
+		internal override void Paint(Graphics g, PageItem item, string text)
+		{
+			var lines = Series.Select(s => Tuple.Create(s, Points(s))).Where(l => l.Item2.Count > 0).ToList();
+			if (lines.Count == 0)
+				return;
+			RectangleF r = item.Bounds, plot = RectangleF.FromLTRB(r.Left + 50, r.Top + 10, r.Right - 50, r.Bottom - 25);
+			var all = lines.SelectMany(l => l.Item2).OrderBy(p => p.Item2).ToList();
+			double x0 = all[0].Item2, x1 = Math.Max(all[all.Count - 1].Item2, x0 + 1e-9);
+			g.DrawLines(Pens.Black, new[] { new PointF(plot.Left, plot.Top), new PointF(plot.Left, plot.Bottom), new PointF(plot.Right, plot.Bottom) });
+			Label(g, item.Font, string.Format("{0:g}", all[0].Item1), plot.Left, plot.Bottom + 3, StringAlignment.Near, StringAlignment.Near);
+			Label(g, item.Font, string.Format("{0:g}", all[all.Count - 1].Item1), plot.Right, plot.Bottom + 3, StringAlignment.Far, StringAlignment.Near);
+			int n = 0;
+			foreach (var axis in lines.GroupBy(l => l.Item1.View?.AxisY as SecondaryAxisY))
+			{
+				var ys = axis.SelectMany(l => l.Item2).Select(p => p.Item3).ToList();
+				double y0 = ys.Min(), y1 = Math.Max(ys.Max(), y0 + 1e-9);
+				bool right = axis.Key != null;
+				if (right)
+					g.DrawLine(Pens.Black, plot.Right, plot.Top, plot.Right, plot.Bottom);
+				float side = right ? plot.Right + 3 : plot.Left - 3;
+				StringAlignment away = right ? StringAlignment.Near : StringAlignment.Far;
+				Label(g, item.Font, y0.ToString("0.##"), side, plot.Bottom, away, StringAlignment.Center);
+				Label(g, item.Font, y1.ToString("0.##"), side, plot.Top, away, StringAlignment.Center);
+				foreach (var l in axis)
+				{
+					Color c = l.Item1.View == null || l.Item1.View.Color.IsEmpty ? palette[n % palette.Length] : l.Item1.View.Color;
+					n++;
+					var points = l.Item2.Select(p => new PointF(plot.Left + (float)((p.Item2 - x0) / (x1 - x0)) * plot.Width,
+						plot.Bottom - (float)((p.Item3 - y0) / (y1 - y0)) * plot.Height)).ToArray();
+					using (var pen = new Pen(c))
+						if (points.Length > 1)
+							g.DrawLines(pen, points);
+				}
+			}
+		}
+
+		static void Label(Graphics g, Font font, string text, float x, float y, StringAlignment alignment, StringAlignment lineAlignment)
+		{
+			using (var f = new StringFormat { Alignment = alignment, LineAlignment = lineAlignment })
+				g.DrawString(text, font, Brushes.Black, x, y, f);
 		}
 	}
 
@@ -553,10 +611,39 @@ namespace DevExpress.XtraReports.UI
 			doc.PrintPage += (s, e) =>
 			{
 				if (next < Pages.Count)
-					DrawPage(e.Graphics, next);
+					using (Bitmap picture = Picture(next))
+					{
+						// Mono prints and previews every page upright: a landscape page is turned onto the paper.
+						SizeF z = Pages[next].Size;
+						if (Pages[next].Landscape)
+						{
+							picture.RotateFlip(RotateFlipType.Rotate270FlipNone);
+							z = new SizeF(z.Height, z.Width);
+						}
+						e.Graphics.DrawImage(picture, new RectangleF(PointF.Empty, z));
+					}
 				e.HasMorePages = ++next < Pages.Count;
 			};
 			return doc;
+		}
+
+		/// <summary>
+		/// The page drawn as Mono's preview draws it (on a picture, a pixel a hundredth of an inch), here at
+		/// three times that resolution. Preview and print show this picture: text drawn straight onto Mono's
+		/// printer (in a layout rectangle, or low on the page) does not reach the paper.
+		/// </summary>
+		Bitmap Picture(int i)
+		{
+			const int k = 3;
+			SizeF z = Pages[i].Size;
+			var picture = new Bitmap((int)Math.Ceiling(z.Width * k), (int)Math.Ceiling(z.Height * k));
+			using (Graphics g = Graphics.FromImage(picture))
+			{
+				g.Clear(Color.White);
+				g.ScaleTransform(k, k);
+				DrawPage(g, i);
+			}
+			return picture;
 		}
 
 		void DrawPage(Graphics g, int i)

@@ -19,7 +19,7 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>The main window as the program starts it, once its start-up has run.</summary>
-		static MainForm StartMainForm()
+		internal static MainForm StartMainForm()
 		{
 			MainForm main = new MainForm(new string[0]);
 			main.LicencePath = "ExpressThermo2007.lic";
