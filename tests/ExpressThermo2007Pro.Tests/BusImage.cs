@@ -30,18 +30,25 @@ namespace ExpressThermo2007Pro.Tests
 		static byte Bcd(int v) { return (byte)((v / 10) << 4 | v % 10); }
 
 		/// <summary>
-		/// A DS1921 whose finished mission logged the given temperatures (°C, in 0.5° steps) once a
-		/// minute from start; its clock stands still at the end of the mission. The serial is 12 hex
-		/// digits. Returns the ROM id.
+		/// A DS1921 whose finished mission logged the given temperatures (°C, in 0.5° steps) every
+		/// rate minutes from start; its clock stands still at the end of the mission. The serial is
+		/// 12 hex digits. A running mission is still in progress, its clock running; a name is
+		/// written as the friendly name (page 15). Returns the ROM id.
 		/// </summary>
-		public static string DS1921(string folder, string serial, DateTime start, double[] temperatures)
+		public static string DS1921(string folder, string serial, DateTime start, double[] temperatures, string name = "", bool running = false, byte rate = 1)
 		{
 			byte[] m = new byte[0x1800];
-			DateTime end = start.AddMinutes(temperatures.Length);
+			DateTime end = start.AddMinutes(temperatures.Length * rate);
 			byte[] clock = { Bcd(end.Second), Bcd(end.Minute), Bcd(end.Hour), (byte)((int)end.DayOfWeek + 1), Bcd(end.Day), Bcd(end.Month), Bcd(end.Year % 100) };
 			clock.CopyTo(m, 0x200);
-			m[0x20D] = 1;
-			m[0x20E] = 0x80;
+			m[0x20D] = rate;
+			m[0x20E] = (byte)(running ? 0 : 0x80);
+			m[0x214] = (byte)(running ? 0x20 : 0);
+			if (name != "")
+			{
+				System.Text.Encoding.ASCII.GetBytes(name.PadRight(31)).CopyTo(m, 0x1E0);
+				m[0x1FF] = (byte)USBEclo.Utils.CRC8.compute(m, 0x1E0, 31);
+			}
 			byte[] mission = { Bcd(start.Minute), Bcd(start.Hour), Bcd(start.Day), Bcd(start.Month), Bcd(start.Year % 100) };
 			mission.CopyTo(m, 0x215);
 			m[0x21A] = (byte)temperatures.Length;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -19,17 +20,26 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>The main window as the program starts it, once its start-up has run.</summary>
-		static MainForm StartMainForm()
+		internal static MainForm StartMainForm()
 		{
 			MainForm main = new MainForm(new string[0]);
 			main.LicencePath = "ExpressThermo2007.lic";
+			bool shown = false;
+			main.Shown += (s, e) => shown = true;
 			main.Show();
+			// MainForm_Shown leaves the device read to a thread, whose read sets the wait cursor back.
+			DateTime limit = DateTime.Now.AddSeconds(30);
+			while ((!shown || main.Cursor == Cursors.WaitCursor) && DateTime.Now < limit)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
 			WaitForDownload(main);
 			return main;
 		}
 
 		/// <summary>Waits until the main window has finished reading (its menu is back on).</summary>
-		static void WaitForDownload(MainForm main)
+		internal static void WaitForDownload(MainForm main)
 		{
 			BackgroundWorker worker = Ui.Field<BackgroundWorker>(main, "downloadLogBW");
 			DateTime limit = DateTime.Now.AddSeconds(30), settled = DateTime.Now.AddSeconds(1);
@@ -41,6 +51,35 @@ namespace ExpressThermo2007Pro.Tests
 			while ((worker.IsBusy || !Ui.Field<MenuStrip>(main, "menuStrip1").Enabled || DateTime.Now < settled) && DateTime.Now < limit);
 		}
 
+		/// <summary>The adapter and addresses as initComunication leaves them once the licence has accepted the logger.</summary>
+		internal static void AcceptLogger(MainForm main, string rom)
+		{
+			USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
+			Assert.True(adapter.OpenPort());
+			Ui.Set(main, "adapter", adapter);
+			main.AddressArray = new[] { rom };
+			Ui.Set(main, "devicesConnectedCounter", 1);
+		}
+
+		/// <summary>
+		/// Reads a logger on the bus as the program does once the licence check of a bus scan has
+		/// accepted it; returns its download window (not docked), the log read.
+		/// </summary>
+		internal static DownloadForm ReadLogger(MainForm main, string rom)
+		{
+			AcceptLogger(main, rom);
+			Ui.Call(main, "getiButton", rom);
+			// Its download window is refused by the licence check of each bus scan; the read
+			// goes on behind it, as downloadToolStripMenuItemHandler goes on once the logger is
+			// accepted.
+			DownloadForm window = new DownloadForm();
+			window.Tag = "Live";
+			window.ThisSerial = rom;
+			window.initDownloadForm(main.FindThermochron(rom, main.ThermochronArray).MissionParameters, false, false);
+			WaitForDownload(main);
+			return window;
+		}
+
 		[Fact]
 		public void ReadsLoggerSavesAndReopensMission()
 		{
@@ -50,23 +89,9 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = StartMainForm();
-				// As initComunication leaves it once the licence has accepted the logger.
-				USBEclo.OneWire.Adapter.SerialAdapter adapter = new USBEclo.OneWire.Adapter.SerialAdapter();
-				Assert.True(adapter.OpenPort());
-				Ui.Set(main, "adapter", adapter);
-				main.AddressArray = new[] { rom };
-				Ui.Set(main, "devicesConnectedCounter", 1);
-				Ui.Call(main, "getiButton", rom);
+				ReadLogger(main, rom);
 				iButtonDS1921 logger = main.ThermochronArray.Single();
 				Assert.Equal(temperatures.Length, logger.MissionParameters.missionSamples);
-				// Its download window is refused by the licence check of each bus scan; the read
-				// goes on behind it, as downloadToolStripMenuItemHandler goes on once the logger is
-				// accepted.
-				DownloadForm window = new DownloadForm();
-				window.Tag = "Live";
-				window.ThisSerial = rom;
-				window.initDownloadForm(logger.MissionParameters, false, false);
-				WaitForDownload(main);
 				Assert.Equal(temperatures, logger.Log);
 
 				Ui.Call(main, "SaveToFileHandler", logger, null, "", "");
@@ -80,16 +105,21 @@ namespace ExpressThermo2007Pro.Tests
 		[Fact]
 		public void ProgramWindowsOpen()
 		{
-			Ui.Run(() =>
+			List<string> shown = Ui.Run(() =>
 			{
-				StartMainForm();
+				MainForm main = StartMainForm();
 				foreach (Form window in new Form[] { new DownloadForm(), new SetupForm(), new OptionsForm(), new PrintForm(), new GraphForm { GraphOpened = new string[0] } })
 				{
 					window.Show();
 					Application.DoEvents();
 					Assert.True(window.Visible);
 				}
-			}, "OK", "OK");
+				Ui.Call(main, "aboutFormHandler");
+			}, "OK", "OK", "OK");
+			Assembly program = typeof(MainForm).Assembly;
+			string about = shown.Last();
+			Assert.Contains(program.GetCustomAttribute<AssemblyProductAttribute>().Product, about);
+			Assert.Contains("Version " + program.GetName().Version + Environment.NewLine, about);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -11,17 +12,39 @@ using System.Windows.Forms;
 namespace ExpressThermo2007Pro.Tests
 {
 	/// <summary>
-	/// Runs a test body on a UI thread of its own and answers, in order, each modal window the
-	/// body opens: an answer is a path typed into a file dialog, or the text of the button to press.
-	/// Returns what each window said: a message box (Mono's) its message, another window its title.
+	/// Runs a test body on the tests' UI thread and answers, in order, each modal window the
+	/// body opens: an answer is a path typed into a file dialog, or the text of the button to press
+	/// (of a radio button to choose before the next answer).
+	/// Returns what each window said: a message box (Mono's) its message, another window its title
+	/// and the text of its labels.
 	/// </summary>
 	internal static class Ui
 	{
+		static readonly BlockingCollection<Action> tests = new BlockingCollection<Action>();
+
+		/// <summary>
+		/// One UI thread for all tests: Mono's WindowsFormsSynchronizationContext posts (a
+		/// BackgroundWorker's completion, say) through a control made on the first thread that
+		/// uses it, so that thread must outlive each test.
+		/// </summary>
+		static Ui()
+		{
+			Thread thread = new Thread(() =>
+			{
+				foreach (Action test in tests.GetConsumingEnumerable())
+					test();
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
 		public static List<string> Run(Action body, params string[] answers)
 		{
 			Exception error = null;
 			List<string> shown = new List<string>();
-			Thread thread = new Thread(() =>
+			ManualResetEventSlim done = new ManualResetEventSlim();
+			tests.Add(() =>
 			{
 				Queue<string> queue = new Queue<string>(answers);
 				HashSet<Form> answered = new HashSet<Form>();
@@ -33,7 +56,7 @@ namespace ExpressThermo2007Pro.Tests
 						return;
 					modal.VisibleChanged += (o, a) => answered.Remove(modal);
 					FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					shown.Add(message == null ? modal.Text : (string)message.GetValue(modal));
+					shown.Add(message == null ? string.Join(" ", new[] { modal.Text }.Concat(All(modal).OfType<Label>().Select(l => l.Text))) : (string)message.GetValue(modal));
 					if (queue.Count == 0)
 					{
 						error = error ?? new InvalidOperationException("Unexpected window: " + Describe(modal));
@@ -47,6 +70,14 @@ namespace ExpressThermo2007Pro.Tests
 					{
 						fileName.Text = answer;
 						answer = modal.Text.StartsWith("Save") ? "Save" : "Open";
+					}
+					// A radio button is chosen, and the window waits for the next answer.
+					RadioButton choice = controls.OfType<RadioButton>().FirstOrDefault(b => b.Text == answer);
+					if (choice != null)
+					{
+						choice.Checked = true;
+						answered.Remove(modal);
+						return;
 					}
 					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
 					if (button == null)
@@ -75,11 +106,10 @@ namespace ExpressThermo2007Pro.Tests
 					// The test's windows go with it; what their disposal raises under Mono is no part of the test.
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 						try { form.Dispose(); } catch (NullReferenceException) { }
+					done.Set();
 				}
 			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			done.Wait();
 			if (error != null)
 				throw new Exception(error.Message, error);
 			return shown;
