@@ -34,7 +34,7 @@ namespace ExpressThermo2007Pro.Tests
 			double[] temperatures = { 23, 33, 13 };
 			for (int i = 0; i < 3; i++)
 			{
-				string rom = BusImage.DS1921(bus.Path, "0000001234A" + i, new DateTime(2026, 3, 2, 10, 0, 0), Enumerable.Repeat(temperatures[i], 5).ToArray(), 30);
+				string rom = BusImage.DS1921(bus.Path, "0000001234A" + i, new DateTime(2026, 3, 2, 10, 0, 0), Enumerable.Repeat(temperatures[i], 5).ToArray(), rate: 30);
 				byte[] m = File.ReadAllBytes(Path.Combine(bus.Path, rom));
 				// As the Save command fills it from the logger: user memory, registers, log.
 				row[probes[i] + "SN"] = rom;

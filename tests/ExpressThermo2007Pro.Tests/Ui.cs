@@ -12,9 +12,11 @@ using System.Windows.Forms;
 namespace ExpressThermo2007Pro.Tests
 {
 	/// <summary>
-	/// Runs a test body on a UI thread of its own and answers, in order, each modal window the
-	/// body opens: an answer is a path typed into a file dialog, or the text of the button to press.
-	/// Returns what each window said: a message box (Mono's) its message, another window its title.
+	/// Runs a test body on the tests' UI thread and answers, in order, each modal window the
+	/// body opens: an answer is a path typed into a file dialog, or the text of the button to press
+	/// (of a radio button to choose before the next answer).
+	/// Returns what each window said: a message box (Mono's) its message, another window its title
+	/// and the text of its labels.
 	/// </summary>
 	internal static class Ui
 	{
@@ -48,7 +50,7 @@ namespace ExpressThermo2007Pro.Tests
 						return;
 					modal.VisibleChanged += (o, a) => answered.Remove(modal);
 					FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					shown.Add(message == null ? modal.Text : (string)message.GetValue(modal));
+					shown.Add(message == null ? string.Join(" ", new[] { modal.Text }.Concat(All(modal).OfType<Label>().Select(l => l.Text))) : (string)message.GetValue(modal));
 					if (queue.Count == 0)
 					{
 						error = error ?? new InvalidOperationException("Unexpected window: " + Describe(modal));
@@ -62,6 +64,14 @@ namespace ExpressThermo2007Pro.Tests
 					{
 						fileName.Text = answer;
 						answer = controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open";
+					}
+					// A radio button is chosen, and the window waits for the next answer.
+					RadioButton choice = controls.OfType<RadioButton>().FirstOrDefault(b => b.Text == answer);
+					if (choice != null)
+					{
+						choice.Checked = true;
+						answered.Remove(modal);
+						return;
 					}
 					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
 					if (button == null)
