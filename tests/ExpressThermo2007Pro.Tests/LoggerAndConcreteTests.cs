@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -106,18 +107,24 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		[Fact]
-		public void SetupProjectOnAFreshStart()
+		public void ConcreteProjectSetUpOnAFreshStartSavedReopenedAndChangedCopyRefused()
 		{
-			Ui.Run(() =>
+			string file = Path.Combine(bus.Path, "project.ecm");
+			List<string> shown = Ui.Run(() =>
 			{
 				MainForm main = MainFormTests.StartMainForm();
 				Ui.Call(main, "setupProjectToolStripMenuItem_Click", null, EventArgs.Empty);
 				SetupProjectForm setup = Application.OpenForms.OfType<SetupProjectForm>().Single();
 				Ui.Field<TextBox[]>(setup, "boxes")[0].Text = "Bridge deck";
 				setup.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-				Assert.Equal("Bridge deck", main.ConcreteDataSet.ProjectTable[0].ProjectName);
 				Assert.StartsWith("Bridge deck*", main.Text);
-			}, "OK", "OK");
+				OpenDS9108(main);
+				Assert.Equal("Bridge deck", main.ConcreteDataSet.ProjectTable[0].ProjectName);
+				Assert.Equal(new double[] { 13, 23, 33 }, main.ThermochronArray.Select(logger => logger.Log[4]).OrderBy(t => t));
+				File.WriteAllText(file, File.ReadAllText(file).Replace("Bridge deck", "Bridge deck 2"));
+				Ui.Call(main, "doubleClickFileHandler", file);
+			}, "OK", "OK", "OK", "Yes", "OK");
+			Assert.Contains(shown, m => m.Contains("The file signature or data is corrupted."));
 		}
 
 		[Fact]
