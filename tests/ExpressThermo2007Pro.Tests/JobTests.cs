@@ -21,16 +21,6 @@ namespace ExpressThermo2007Pro.Tests
 			bus.Dispose();
 		}
 
-		/// <summary>Reads the logger, saves its mission as a file and opens the file: its download window, docked, checked in the Window menu.</summary>
-		static DownloadForm OpenMission(MainForm main, string rom, string file)
-		{
-			MainFormTests.ReadLogger(main, rom);
-			Ui.Call(main, "SaveToFileHandler", main.FindThermochron(rom, main.ThermochronArray), null, "", "");
-			Ui.Call(main, "doubleClickFileHandler", file);
-			ToolStripMenuItem item = main.MainFormWindowMenu.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Checked);
-			return (DownloadForm)main._dockingManager.Contents.FindUniqueName(item.Tag + MainForm.downloadForm).Control;
-		}
-
 		/// <summary>The Setup window as openNewMissionFromTemplate opens it once the bus scan has found the logger.</summary>
 		static SetupForm OpenSetup(MainForm main, string rom, bool fromTemplate)
 		{
@@ -125,7 +115,7 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = MainFormTests.StartMainForm();
-				OpenMission(main, rom, file);
+				MainFormTests.OpenMission(main, rom, file);
 				Ui.Call(main, "stopToolStripButtonHandler");
 			}, "OK", "OK", "OK", "OK", "OK", file, "OK", "Yes");
 			Assert.Equal(0, File.ReadAllBytes(Path.Combine(bus.Path, rom))[0x214] & 0x20);
@@ -202,7 +192,7 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = MainFormTests.StartMainForm();
-				data = OpenMission(main, rom, file).BuildPrintedReportDataSet();
+				data = MainFormTests.OpenMission(main, rom, file).BuildPrintedReportDataSet();
 			}, "OK", "OK", "OK", "OK", "OK", file, "OK");
 			Assert.Equal("Cold room", data.GlobalTable[0].Name);
 			Assert.Contains("+22.5", data.MissionSummaryTable.Single().StatsTempMax);
@@ -227,7 +217,7 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Run(() =>
 				{
 					MainForm main = MainFormTests.StartMainForm();
-					DownloadForm window = OpenMission(main, rom, file);
+					DownloadForm window = MainFormTests.OpenMission(main, rom, file);
 					Ui.Call(main, "optionsToolStripMenuItemHandler");
 					Settings.Reload();
 					Assert.False((bool)Settings["OptionsCelsius"]);

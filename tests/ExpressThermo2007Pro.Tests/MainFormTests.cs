@@ -80,6 +80,16 @@ namespace ExpressThermo2007Pro.Tests
 			return window;
 		}
 
+		/// <summary>Reads the logger, saves its mission as a file and opens the file: its download window, docked, checked in the Window menu.</summary>
+		internal static DownloadForm OpenMission(MainForm main, string rom, string file)
+		{
+			ReadLogger(main, rom);
+			Ui.Call(main, "SaveToFileHandler", main.FindThermochron(rom, main.ThermochronArray), null, "", "");
+			Ui.Call(main, "doubleClickFileHandler", file);
+			ToolStripMenuItem item = main.MainFormWindowMenu.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Checked);
+			return (DownloadForm)main._dockingManager.Contents.FindUniqueName(item.Tag + MainForm.downloadForm).Control;
+		}
+
 		[Fact]
 		public void ReadsLoggerSavesAndReopensMission()
 		{

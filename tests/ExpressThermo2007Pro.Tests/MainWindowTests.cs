@@ -43,13 +43,7 @@ namespace ExpressThermo2007Pro.Tests
 		DownloadForm OpenMission(MainForm main, string serial, params double[] temperatures)
 		{
 			string rom = BusImage.DS1921(bus.Path, serial, new DateTime(2026, 3, 2, 10, 0, 0), temperatures);
-			iButtonDS1921[] opened = main.ThermochronArray;
-			main.ThermochronArray = new iButtonDS1921[0];
-			MainFormTests.ReadLogger(main, rom);
-			Ui.Call(main, "SaveToFileHandler", main.ThermochronArray.Single(), null, "", "");
-			main.ThermochronArray = opened;
-			Ui.Call(main, "doubleClickFileHandler", File(serial));
-			return (DownloadForm)Contents(main).Last().Control;
+			return MainFormTests.OpenMission(main, rom, File(serial));
 		}
 
 		static ContentCollection Contents(MainForm main)
