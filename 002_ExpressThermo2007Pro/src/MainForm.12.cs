@@ -345,10 +345,11 @@ namespace ExpressThermo2007Pro
             // Detect DS9108 logger's
             foreach (ToolStripMenuItem childLoggerWindow in loggersWindow.DropDownItems)
             {
-                // Every Window menu item's Tag, combined with downloadForm, must name a docking
-                // content whose control is a DownloadForm, or the cast throws. DS9108 loggers and
-                // the setup window are left out.
+                // Items that name no download window (the graph window), DS9108 loggers and the
+                // setup window are left out.
                 if (
+                       _dockingManager.Contents.FindUniqueName(childLoggerWindow.Tag.ToString() + downloadForm) != null
+                        &&
                        !((DownloadForm)_dockingManager.Contents.
                         FindUniqueName(childLoggerWindow.Tag.ToString() + downloadForm).Control).DS9108
                         &&
@@ -401,6 +402,8 @@ namespace ExpressThermo2007Pro
             foreach (ToolStripMenuItem childLoggerWindow in loggersWindow.DropDownItems)
             {
                 if (
+                        _dockingManager.Contents.FindUniqueName(childLoggerWindow.Tag.ToString() + downloadForm) != null
+                         &&
                         !((DownloadForm)_dockingManager.Contents.
                          FindUniqueName(childLoggerWindow.Tag.ToString() + downloadForm).Control).DS9108
                          &&

@@ -41,7 +41,7 @@ namespace ExpressThermo2007Pro
 		public string FileName { get; set; }   //FileName is not the path
 		public string FileToReadPath { get { return _FileToReadPath; } set { _FileToReadPath = value; } }
 		private string[][] _DS9108Array = new string[0][];
-		private string _FileToReadPath;
+		private string _FileToReadPath = "";
 
 		// Names of the docking contents, tree keys and window tags. Download windows are named
 		// serial + downloadForm, and the code cuts its 12 characters off again.

@@ -26,8 +26,9 @@ namespace ExpressThermo2007Pro.Tests
 		/// 23, 33 and 13 °C every 30 minutes (five samples), saved as the program saves it, opened
 		/// again, and the set's window opened as double-clicking the set does. The set is put into
 		/// the project behind the licence check, which refuses every logger of a bus scan.
+		/// From the menu, the set is found as a bus scan finds it and Mission > Save asks for the file.
 		/// </summary>
-		DownloadForm OpenDS9108(MainForm main)
+		DownloadForm OpenDS9108(MainForm main, bool fromMenu = false)
 		{
 			Ui.Set(main, "CMaturityModuleEnable", true);
 			ConcreteMaturityDataSet.LogDataTableRow row = main.ConcreteDataSet.LogDataTable.NewLogDataTableRow();
@@ -46,7 +47,13 @@ namespace ExpressThermo2007Pro.Tests
 			}
 			main.ConcreteDataSet.LogDataTable.AddLogDataTableRow(row);
 			string file = Path.Combine(bus.Path, "project.ecm");
-			Ui.Call(main, "SaveToFileHandler", null, null, file, "");
+			if (fromMenu)
+			{
+				main.DS9108Array = new[] { new[] { row.TopSN, row.MiddleSN, row.BottomSN } };
+				Ui.Call(main, "saveToolStripButtonHandler");
+			}
+			else
+				Ui.Call(main, "SaveToFileHandler", null, null, file, "");
 			Ui.Call(main, "doubleClickFileHandler", file);
 			TreeControl tree = (TreeControl)main._dockingManager.Contents.FindUniqueName(MainForm.iButtonTreeList).Control;
 			Ui.Call(main, "downloadFileToolStripMenuItemHandler", tree.GetNodeFromKey(row.SensorID));
@@ -118,12 +125,12 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Field<TextBox[]>(setup, "boxes")[0].Text = "Bridge deck";
 				setup.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
 				Assert.StartsWith("Bridge deck*", main.Text);
-				OpenDS9108(main);
+				OpenDS9108(main, true);
 				Assert.Equal("Bridge deck", main.ConcreteDataSet.ProjectTable[0].ProjectName);
 				Assert.Equal(new double[] { 13, 23, 33 }, main.ThermochronArray.Select(logger => logger.Log[4]).OrderBy(t => t));
 				File.WriteAllText(file, File.ReadAllText(file).Replace("Bridge deck", "Bridge deck 2"));
 				Ui.Call(main, "doubleClickFileHandler", file);
-			}, "OK", "OK", "OK", "Yes", "OK");
+			}, "OK", "OK", file, "OK", "Yes", "OK");
 			Assert.Contains(shown, m => m.Contains("The file signature or data is corrupted."));
 		}
 

@@ -130,6 +130,36 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		[Fact]
+		public void MultiLoggerReportAndIntervalPassOverTheGraphWindow()
+		{
+			Ui.Run(() =>
+			{
+				MainForm main = MainFormTests.StartMainForm();
+				DownloadForm first = OpenMission(main, "0000001234AB", 20, 20.5, 21, 22.5);
+				DownloadForm second = OpenMission(main, "0000005678CD", 10, 11, 12, 11.5);
+				// Graph > Overlap with > All windows: the graph window gets its own Window menu item.
+				Ui.Call(first, "overlapWithToolStripMenuItemHandler", "allOption", first.ThisSerial);
+				// Print > Multiple logger report; its window is read while it is open.
+				PrintMultiLoggersForm report = null;
+				using (Timer timer = new Timer { Interval = 10 })
+				{
+					timer.Tick += (s, e) => report = report ?? Application.OpenForms.OfType<PrintMultiLoggersForm>().FirstOrDefault();
+					timer.Start();
+					Ui.Call(main, "multipleLoggerReportToolStripMenuItem_Click", null, EventArgs.Empty);
+				}
+				Assert.Equal(new[] { first.ThisSerial, second.ThisSerial }, report._loggersList);
+				Assert.Equal(2, report._ReportDataSet.MissionSummaryTable.Rows.Count);
+				// The first window's interval, applied to all windows.
+				DateTime from = main.FindThermochron(first.ThisSerial, main.ThermochronArray).MissionParameters.firstSampleTime.AddMinutes(1);
+				first.AnalyseInterval.Checked = true;
+				first.AnalyseFromDateTime.Value = from;
+				Ui.Click(first, "applyIntervalAnalisysToAllButton");
+				Assert.True(second.AnalyseInterval.Checked);
+				Assert.Equal(from, second.AnalyseFromDateTime.Value);
+			}, Answers("0000001234AB", "0000005678CD").Concat(new[] { "Cancel" }).ToArray());
+		}
+
+		[Fact]
 		public void ExportsSelectedMission()
 		{
 			string csv = Path.Combine(bus.Path, "mission.csv");

@@ -59,11 +59,13 @@ namespace ExpressThermo2007Pro.Tests
 					}
 					string answer = queue.Dequeue();
 					List<Control> controls = All(modal).ToList();
-					ComboBox fileName = controls.OfType<ComboBox>().FirstOrDefault(c => c.Focused);
+					// A file dialog: its focused file name box takes the path, then Save or Open is pressed.
+					Button fileButton = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+					ComboBox fileName = fileButton == null ? null : controls.OfType<ComboBox>().FirstOrDefault(c => c.Focused);
 					if (fileName != null)
 					{
 						fileName.Text = answer;
-						answer = controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open";
+						answer = fileButton.Text;
 					}
 					// A radio button is chosen, and the window waits for the next answer.
 					RadioButton choice = controls.OfType<RadioButton>().FirstOrDefault(b => b.Text == answer);
