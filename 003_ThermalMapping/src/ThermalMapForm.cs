@@ -80,6 +80,11 @@ namespace ThermalMapping
 			setupChart = new Xceed.Chart.ChartControl();
 			setup_Chart = setupChart.Charts[0];
 			InitChart();
+			// The graph plots the loggers against dates (updateGraph sets the format), untitled.
+			ZedGraph.GraphPane pane = logGraphControl.GraphPane;
+			pane.Title.Text = "";
+			pane.XAxis.Type = ZedGraph.AxisType.Date;
+			pane.XAxis.Title.Text = "";
 		}
 
 		/// <summary>Restores the map options saved by their menu items and controls.</summary>

@@ -44,6 +44,8 @@ namespace DevExpress.XtraPrinting
 		public RectangleF Bounds;
 		public string Text;
 		public Font Font;
+		/// <summary>A picture box's image as it was when its band was laid down.</summary>
+		public Image Image;
 	}
 
 	public class PrintingSystem

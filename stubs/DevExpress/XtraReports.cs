@@ -158,11 +158,12 @@ namespace DevExpress.XtraReports.UI
 
 		internal override void Paint(Graphics g, PageItem item, string text)
 		{
-			if (Image == null)
+			Image image = item.Image;
+			if (image == null)
 				return;
 			RectangleF r = item.Bounds;
-			float k = Math.Min(r.Width / Image.Width, r.Height / Image.Height);
-			g.DrawImage(Image, r.X + (r.Width - Image.Width * k) / 2, r.Y + (r.Height - Image.Height * k) / 2, Image.Width * k, Image.Height * k);
+			float k = Math.Min(r.Width / image.Width, r.Height / image.Height);
+			g.DrawImage(image, r.X + (r.Width - image.Width * k) / 2, r.Y + (r.Height - image.Height * k) / 2, image.Width * k, image.Height * k);
 		}
 	}
 
@@ -558,6 +559,7 @@ namespace DevExpress.XtraReports.UI
 				Control = c,
 				Text = c.Text,
 				Font = font,
+				Image = (c as XRPictureBox)?.Image,
 				Bounds = new RectangleF((r.X + p.Left * q) * k, (r.Y + p.Top * q) * k, (r.Width - (p.Left + p.Right) * q) * k, (r.Height - (p.Top + p.Bottom) * q) * k)
 			});
 			foreach (var x in c.Controls)

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
 using ThermalMapping;
 using Xunit;
 
@@ -113,6 +117,45 @@ namespace ExpressThermo2007Pro.Tests
 				Assert.Same(surface, Ui.Field<object>(map, "m_Surface"));
 				Assert.Same(dots, Ui.Field<object>(map, "m_Dots"));
 			}, setup, "OK");
+		}
+
+		[Fact]
+		public void EachSnapshotPageShowsItsOwnPicture()
+		{
+			// Two layer snapshots sent to the report, a red map and a blue one.
+			ThermalMapReportDataSet data = new ThermalMapReportDataSet();
+			data.SetupTable.Rows.Add(data.SetupTable.NewRow());
+			foreach (Color color in new[] { Color.Red, Color.Blue })
+				using (Bitmap picture = new Bitmap(40, 30))
+				using (MemoryStream bytes = new MemoryStream())
+				{
+					using (Graphics g = Graphics.FromImage(picture))
+						g.Clear(color);
+					picture.Save(bytes, ImageFormat.Png);
+					ThermalMapReportDataSet.LayerScreenShotTableRow row = data.LayerScreenShotTable.NewLayerScreenShotTableRow();
+					row.Graph = bytes.ToArray();
+					row.PrintOk = true;
+					data.LayerScreenShotTable.AddLayerScreenShotTableRow(row);
+				}
+			// The report as Print and Preview hand it the data set, each page drawn without a printer.
+			PrintDocument document = (PrintDocument)typeof(XtraReport).GetMethod("Document", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(new ThermalMapXReport { DataSource = data }, null);
+			List<Color> shown = new List<Color>();
+			PrintPageEventArgs page;
+			do
+			{
+				using (Bitmap paper = new Bitmap(850, 1100))
+				using (Graphics g = Graphics.FromImage(paper))
+				{
+					g.Clear(Color.White);
+					page = new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null);
+					Ui.Call(document, "OnPrintPage", page);
+					shown.AddRange(new[] { Color.Red, Color.Blue }.Where(c =>
+						Enumerable.Range(0, 220).Any(y => Enumerable.Range(0, 170).Any(x => paper.GetPixel(5 * x, 5 * y).ToArgb() == c.ToArgb()))));
+				}
+			}
+			while (page.HasMorePages);
+			Assert.Equal(new[] { Color.Red, Color.Blue }, shown);
 		}
 	}
 }
