@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -42,6 +43,27 @@ namespace ExpressThermo2007Pro.Tests
 			return print.ReportControl;
 		}
 
+		/// <summary>Each page the report's print document prints, drawn without a printer on a picture of the Letter page.</summary>
+		internal static List<Bitmap> PrintedPages(XtraReport report)
+		{
+			PrintDocument document = (PrintDocument)typeof(XtraReport).GetMethod("Document", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
+			List<Bitmap> pages = new List<Bitmap>();
+			PrintPageEventArgs page;
+			do
+			{
+				Bitmap paper = new Bitmap(850, 1100);
+				using (Graphics g = Graphics.FromImage(paper))
+				{
+					g.Clear(Color.White);
+					page = new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null);
+					Ui.Call(document, "OnPrintPage", page);
+				}
+				pages.Add(paper);
+			}
+			while (page.HasMorePages);
+			return pages;
+		}
+
 		[Fact]
 		public void NewTemplateStartsFromStandardLayoutAndReportPrintsWithIt()
 		{
@@ -75,14 +97,9 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainFormTests.StartMainForm();
-				MissionXReport report = PrintedReport();
-				// The first page the print dialog's document prints, drawn on a picture of the Letter page.
-				PrintDocument document = (PrintDocument)typeof(XtraReport).GetMethod("Document", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
-				using (Bitmap paper = new Bitmap(850, 1100))
-				using (Graphics g = Graphics.FromImage(paper))
+				// The first page the print dialog's document prints.
+				using (Bitmap paper = PrintedPages(PrintedReport())[0])
 				{
-					g.Clear(Color.White);
-					Ui.Call(document, "OnPrintPage", new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null));
 					Func<int, int, Func<Color, bool>, bool> any = (top, bottom, test) =>
 						Enumerable.Range(top, bottom - top).Any(y => Enumerable.Range(0, paper.Width).Any(x => test(paper.GetPixel(x, y))));
 					Func<Color, bool> ink = c => c.R < 128 && c.G < 128 && c.B < 128;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 using ThermalMapping;
 using Xunit;
 
@@ -138,23 +136,8 @@ namespace ExpressThermo2007Pro.Tests
 					data.LayerScreenShotTable.AddLayerScreenShotTableRow(row);
 				}
 			// The report as Print and Preview hand it the data set, each page drawn without a printer.
-			PrintDocument document = (PrintDocument)typeof(XtraReport).GetMethod("Document", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(new ThermalMapXReport { DataSource = data }, null);
-			List<Color> shown = new List<Color>();
-			PrintPageEventArgs page;
-			do
-			{
-				using (Bitmap paper = new Bitmap(850, 1100))
-				using (Graphics g = Graphics.FromImage(paper))
-				{
-					g.Clear(Color.White);
-					page = new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null);
-					Ui.Call(document, "OnPrintPage", page);
-					shown.AddRange(new[] { Color.Red, Color.Blue }.Where(c =>
-						Enumerable.Range(0, 220).Any(y => Enumerable.Range(0, 170).Any(x => paper.GetPixel(5 * x, 5 * y).ToArgb() == c.ToArgb()))));
-				}
-			}
-			while (page.HasMorePages);
+			List<Color> shown = ReportTemplateTests.PrintedPages(new ThermalMapXReport { DataSource = data }).SelectMany(paper => new[] { Color.Red, Color.Blue }.Where(c =>
+				Enumerable.Range(0, 220).Any(y => Enumerable.Range(0, 170).Any(x => paper.GetPixel(5 * x, 5 * y).ToArgb() == c.ToArgb())))).ToList();
 			Assert.Equal(new[] { Color.Red, Color.Blue }, shown);
 		}
 	}
