@@ -772,6 +772,10 @@ namespace ExpressThermo2007Pro
 				else
 					ds9108.MissionParameters.temperatureUnits = OWEclo.TemperatureUnits.F;
 
+				// The corrections and the compensation as readiButtonLog sets them for a live read
+				ds9108.SoftwareCorrectionForTemperature = true;
+				ds9108.SoftwareCorrectionForHumidity = true;
+				ds9108.CompensateHumidityWithTemperature = Properties.Settings.Default.OptionsTempCompHumCheckBox;
 				ds9108.InterpretLog();
 				//Copy userScratchpad
 				byte[] firstUserScratchpad = new byte[32];

@@ -303,11 +303,11 @@ namespace ExpressThermo2007Pro
                 // The type is chosen from the last three characters of the path only.
                 if (pathToSaveMission.Substring(pathToSaveMission.Length - 3) == "ecm")
                 {
-                    pathOfXmlFormat = pathToSaveMission.Replace("ecm", "xml");
+                    pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
                 }
                 else
                 {
-                    pathOfXmlFormat = pathToSaveMission.Replace("emd", "xml");
+                    pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
                 }
                 // Content is written first to an .xml path and then copied over the target. Both
                 // old files are deleted beforehand, so a failure after this point leaves no

@@ -75,7 +75,8 @@ namespace ExpressThermo2007Pro.Tests
 			DownloadForm window = new DownloadForm();
 			window.Tag = "Live";
 			window.ThisSerial = rom;
-			window.initDownloadForm(main.FindThermochron(rom, main.ThermochronArray).MissionParameters, false, false);
+			iButtonDS1922_3 hygrochron = main.FindThermoHygrochron(rom, main.ThermoHygrochronArray);
+			window.initDownloadForm(hygrochron != null ? hygrochron.MissionParameters : main.FindThermochron(rom, main.ThermochronArray).MissionParameters, false, false);
 			WaitForDownload(main);
 			return window;
 		}
@@ -95,7 +96,8 @@ namespace ExpressThermo2007Pro.Tests
 		{
 			double[] temperatures = { 20, 20.5, 21, 22.5, 23, 22, 21.5 };
 			string rom = BusImage.DS1921(bus.Path, "0000001234AB", new DateTime(2026, 3, 2, 10, 0, 0), temperatures);
-			string file = Path.Combine(bus.Path, "mission.emd");
+			// A folder whose name holds the extension
+			string file = Path.Combine(Directory.CreateDirectory(Path.Combine(bus.Path, "emd-2026")).FullName, "mission.emd");
 			Ui.Run(() =>
 			{
 				MainForm main = StartMainForm();
@@ -110,6 +112,23 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Call(main, "doubleClickFileHandler", file);
 				Assert.Equal(temperatures, main.ThermochronArray.Single().Log);
 			}, "OK", "OK", "OK", "OK", "OK", file, "OK");
+		}
+
+		[Fact]
+		public void HygrochronMissionOpensAsItWasRead()
+		{
+			string rom = BusImage.DS1923(bus.Path, "0000005678CD", new DateTime(2026, 3, 2, 10, 0, 0), new[] { 4.5, 10, 6 }, new byte[] { 100, 130, 102 });
+			string file = Path.Combine(bus.Path, "hygro.emd");
+			Ui.Run(() =>
+			{
+				MainForm main = StartMainForm();
+				ReadLogger(main, rom);
+				Ui.Call(main, "SaveToFileHandler", null, main.ThermoHygrochronArray.Single(), file, "");
+				Ui.Call(main, "doubleClickFileHandler", file);
+				iButtonDS1922_3 live = main.ThermoHygrochronArray[0], opened = main.ThermoHygrochronArray[1];
+				Assert.Equal(live.LogTemp, opened.LogTemp);
+				Assert.Equal(live.LogHum, opened.LogHum);
+			}, "OK", "OK", "OK", "OK", "OK", "OK");
 		}
 
 		[Fact]

@@ -102,6 +102,9 @@ namespace ExpressThermo2007Pro.Tests
 					// The test's windows go with it.
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 						form.Dispose();
+					// So do the page events that a read leaves subscribed (a DS1921 read leaves the DS1922/DS1923 one).
+					foreach (Type logger in new[] { typeof(USBEclo.OWEcloAPI.iButtonDS1921), typeof(USBEclo.OWEcloAPI.iButtonDS1922_3) })
+						logger.GetField("PageReadEvent", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 				}
 			};
 			using (ManualResetEvent done = new ManualResetEvent(false))
