@@ -72,10 +72,11 @@ namespace ThermalMapping
 			mapTabPage.Controls.Add(mapChart);
 			mapChart.BringToFront();
 			chartToolbarControl1.ChartControl = mapChart;
-			// Labels 0 and 1 carry the elapsed and start time in an exported animation; they stay
-			// transparent otherwise.
+			// Labels 0 and 1 carry the elapsed and start time in an exported animation, the first
+			// above the second at the foot of the map; they stay transparent otherwise.
 			for (int i = 0; i < 2; i++)
 				mapChart.Labels.AddFooter("").TextProps.FillEffect.Color = Color.Transparent;
+			mapChart.Labels[0].VerticalMargin = 90;
 			// The sensor-layout chart is only rendered into the report.
 			setupChart = new Xceed.Chart.ChartControl();
 			setup_Chart = setupChart.Charts[0];
