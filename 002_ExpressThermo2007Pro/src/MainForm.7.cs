@@ -300,15 +300,7 @@ namespace ExpressThermo2007Pro
             string pathOfXmlFormat = "";
             try
             {
-                // The type is chosen from the last three characters of the path only.
-                if (pathToSaveMission.Substring(pathToSaveMission.Length - 3) == "ecm")
-                {
-                    pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
-                }
-                else
-                {
-                    pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
-                }
+                pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
                 // Content is written first to an .xml path and then copied over the target. Both
                 // old files are deleted beforehand, so a failure after this point leaves no
                 // previous copy on disk.
