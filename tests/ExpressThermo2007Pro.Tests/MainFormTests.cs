@@ -85,7 +85,7 @@ namespace ExpressThermo2007Pro.Tests
 		internal static DownloadForm OpenMission(MainForm main, string rom, string file)
 		{
 			ReadLogger(main, rom);
-			Ui.Call(main, "SaveToFileHandler", main.FindThermochron(rom, main.ThermochronArray), null, "", "");
+			Ui.Call(main, "SaveToFileHandler", main.FindThermochron(rom, main.ThermochronArray), main.FindThermoHygrochron(rom, main.ThermoHygrochronArray), "", "");
 			Ui.Call(main, "doubleClickFileHandler", file);
 			ToolStripMenuItem item = main.MainFormWindowMenu.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Checked);
 			return (DownloadForm)main._dockingManager.Contents.FindUniqueName(item.Tag + MainForm.downloadForm).Control;
@@ -122,13 +122,11 @@ namespace ExpressThermo2007Pro.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = StartMainForm();
-				ReadLogger(main, rom);
-				Ui.Call(main, "SaveToFileHandler", null, main.ThermoHygrochronArray.Single(), file, "");
-				Ui.Call(main, "doubleClickFileHandler", file);
+				OpenMission(main, rom, file);
 				iButtonDS1922_3 live = main.ThermoHygrochronArray[0], opened = main.ThermoHygrochronArray[1];
 				Assert.Equal(live.LogTemp, opened.LogTemp);
 				Assert.Equal(live.LogHum, opened.LogHum);
-			}, "OK", "OK", "OK", "OK", "OK", "OK");
+			}, "OK", "OK", "OK", "OK", "OK", file, "OK");
 		}
 
 		[Fact]
