@@ -101,6 +101,19 @@ namespace ConcreteMaturity {
 
         public ConcreteXtraReport() {
             InitializeComponent();
+            DetailReportTable.BeforePrint +=
+                new System.Drawing.Printing.PrintEventHandler(
+                    this.DetailReportTable_BeforePrint);
+        }
+
+        /// <summary>
+        /// Starts the date/time column again at the first LogTable row each time the table band
+        /// is built.
+        /// </summary>
+        private void DetailReportTable_BeforePrint(object sender,
+                                                   System.Drawing.Printing.
+                                                       PrintEventArgs e) {
+            rowCounter = 0;
         }
 
         /// <summary>
@@ -211,8 +224,8 @@ namespace ConcreteMaturity {
             ConcreteReportDataSet.LogTableDataTable logtabletable =
                 ((ConcreteReportDataSet) DataSource)
                     .LogTable;
-            // Trusts the print order instead of the bound row. If this cell prints more times than
-            // LogTable has rows, the index runs past the end and throws.
+            // Trusts the print order instead of the bound row; the table band starts it again at
+            // the first row each time a document is built.
             ConcreteReportDataSet.LogTableRow row = logtabletable[rowCounter++];
             if (globalrow.ShowByElapsedTime) {
                 // Cuts the last three characters off the text form, so "02:30:00" becomes "02:30".
