@@ -85,6 +85,7 @@ namespace ConcreteMaturity
             // again, mark the editor changed and draw the graph before the form is shown.
             mPaUnitRadioButton.CheckedChanged -= mPaUnitRadioButton_CheckedChanged;
             mPaUnitRadioButton.Checked = Properties.Settings.Default.ConcreteStrenghtMPA;
+            psiUnitRadioButton.Checked = !Properties.Settings.Default.ConcreteStrenghtMPA;
             mPaUnitRadioButton.CheckedChanged += mPaUnitRadioButton_CheckedChanged;
         }
 
@@ -156,7 +157,9 @@ namespace ConcreteMaturity
             for (i = 0; i < maturityDataGridView.Rows.Count - 1; i++)
             {
                 if ((maturityDataGridView.Rows[i].Cells[1].Value == null) ||
-                    (maturityDataGridView.Rows[i].Cells[0].Value == null))
+                    (maturityDataGridView.Rows[i].Cells[0].Value == null) ||
+                    Convert.IsDBNull(maturityDataGridView.Rows[i].Cells[1].Value) ||
+                    Convert.IsDBNull(maturityDataGridView.Rows[i].Cells[0].Value))
                 {
                     MessageBox.Show(this, Resources.Strings.graphStringCellsError, "Dorvatec ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -298,7 +301,9 @@ namespace ConcreteMaturity
                 for (int i = 0; i < maturityDataGridView.Rows.Count - 1; i++)
                 {
                     if ((maturityDataGridView.Rows[i].Cells[1].Value == null) ||
-                        (maturityDataGridView.Rows[i].Cells[0].Value == null))
+                        (maturityDataGridView.Rows[i].Cells[0].Value == null) ||
+                        Convert.IsDBNull(maturityDataGridView.Rows[i].Cells[1].Value) ||
+                        Convert.IsDBNull(maturityDataGridView.Rows[i].Cells[0].Value))
                     {
                         MessageBox.Show(this, Resources.Strings.graphStringCellsError, "Dorvatec ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         this.DialogResult = DialogResult.Cancel;
@@ -393,6 +398,10 @@ namespace ConcreteMaturity
                 if (result == DialogResult.Yes)
                 {
                     saveButton.PerformClick();
+                    if (this.DialogResult == DialogResult.Cancel)
+                    {
+                        return;
+                    }
                 }
             }
 
@@ -557,8 +566,8 @@ namespace ConcreteMaturity
         private void addRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.maturityDataGridView.ClearSelection();
-            this.maturityDataGridView.Rows.Add();
-            this.maturityDataGridView.Rows[this.maturityDataGridView.Rows.Count - 1].Selected = true;
+            int index = this.maturityDataGridView.Rows.Add();
+            this.maturityDataGridView.Rows[index].Selected = true;
         }
 
         /// <summary>
