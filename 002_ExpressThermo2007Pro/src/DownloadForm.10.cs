@@ -52,9 +52,8 @@ namespace ExpressThermo2007Pro
                         parameterTempThresholdHighTextBoxReturnStrg = "";
                         // Cuts the threshold text to at most three digits after the comma. With
                         // "12,34567" the comma is at index 2, 8 - 3 = 5 > 3, so Substring(0, 6)
-                        // gives "12,345". Without a comma IndexOf returns -1, the test becomes
-                        // Length > 3 and the text is cut to its first three characters.
-                        if ((parameterTempThresholdHighTextBox.Text.Length - (parameterTempThresholdHighTextBox.Text.IndexOf(",") + 1)) > 3)
+                        // gives "12,345". Without a comma the text is kept as entered.
+                        if (parameterTempThresholdHighTextBox.Text.IndexOf(",") >= 0 && (parameterTempThresholdHighTextBox.Text.Length - (parameterTempThresholdHighTextBox.Text.IndexOf(",") + 1)) > 3)
                         {
                             parameterTempThresholdHighTextBoxReturnStrg = parameterTempThresholdHighTextBox.Text.Substring(0, parameterTempThresholdHighTextBox.Text.IndexOf(",") + 4);
                         }
@@ -78,7 +77,7 @@ namespace ExpressThermo2007Pro
                     if (parameterTempThresholdLowCheckBox.CheckState == CheckState.Checked)
                     {
                         parameterTempThresholdLowTextBoxReturnStrg = "";
-                        if ((parameterTempThresholdLowTextBox.Text.Length - (parameterTempThresholdLowTextBox.Text.IndexOf(",") + 1)) > 3)
+                        if (parameterTempThresholdLowTextBox.Text.IndexOf(",") >= 0 && (parameterTempThresholdLowTextBox.Text.Length - (parameterTempThresholdLowTextBox.Text.IndexOf(",") + 1)) > 3)
                         {
                             parameterTempThresholdLowTextBoxReturnStrg = parameterTempThresholdLowTextBox.Text.Substring(0, parameterTempThresholdLowTextBox.Text.IndexOf(",") + 4);
                         }
@@ -123,7 +122,7 @@ namespace ExpressThermo2007Pro
                     if (parameterRHThresholdHighCheckBox.CheckState == CheckState.Checked)
                     {
                         parameterRHThresholdHighTextBoxReturnStrg = "";
-                        if ((parameterRHThresholdHighTextBox.Text.Length - (parameterRHThresholdHighTextBox.Text.IndexOf(",") + 1)) > 3)
+                        if (parameterRHThresholdHighTextBox.Text.IndexOf(",") >= 0 && (parameterRHThresholdHighTextBox.Text.Length - (parameterRHThresholdHighTextBox.Text.IndexOf(",") + 1)) > 3)
                         {
                             parameterRHThresholdHighTextBoxReturnStrg = parameterRHThresholdHighTextBox.Text.Substring(0, parameterRHThresholdHighTextBox.Text.IndexOf(",") + 4);
                         }
@@ -143,7 +142,7 @@ namespace ExpressThermo2007Pro
                     if (parameterRHThresholdLowCheckBox.CheckState == CheckState.Checked)
                     {
                         parameterRHThresholdLowTextBoxReturnStrg = "";
-                        if ((parameterRHThresholdLowTextBox.Text.Length - (parameterRHThresholdLowTextBox.Text.IndexOf(",") + 1)) > 3)
+                        if (parameterRHThresholdLowTextBox.Text.IndexOf(",") >= 0 && (parameterRHThresholdLowTextBox.Text.Length - (parameterRHThresholdLowTextBox.Text.IndexOf(",") + 1)) > 3)
                         {
                             parameterRHThresholdLowTextBoxReturnStrg = parameterRHThresholdLowTextBox.Text.Substring(0, parameterRHThresholdLowTextBox.Text.IndexOf(",") + 4);
                         }
