@@ -98,9 +98,9 @@ namespace ExpressThermo2007Pro
             _MainForm.Local_GMTTime = Strings.msgGMTTime;
         }
 
-        // This uses the local PC clock and the device time after the conversion above. The value
-        // is positive when the PC is ahead of the device.
-        TimeSpan delayError = DateTime.Now - mStatus.currentTime;
+        // This uses the PC clock in the same zone as the device time after the conversion above.
+        // The value is positive when the PC is ahead of the device.
+        TimeSpan delayError = (Settings.Default.OptionsSetLocalTime ? DateTime.Now : DateTime.UtcNow) - mStatus.currentTime;
         clockDiff = delayError.TotalSeconds;
 
         switch (mStatus.iButtonFamily)
