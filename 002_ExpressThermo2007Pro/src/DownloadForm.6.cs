@@ -1242,17 +1242,18 @@ namespace ExpressThermo2007Pro
 				    pane.Chart.Border.IsVisible = true;
 			    }
 
-			    // The format chosen here overwrites any X-axis format set by the branches above,
-			    // including "f0" for elapsed-time axes and the combined date-and-time pattern. A
+			    // The format chosen here overwrites the X-axis date format set by the branches
+			    // above, including the combined date-and-time pattern; elapsed-time axes keep "f0". A
 			    // mission ending within 24 hours of its first sample gets a time-only format; a
 			    // longer one gets a date-only format.
 			    DateTime test = missionParameters.firstSampleTime.AddHours(24);
+			    bool elapsedAxis = _DS9108 && showByElapsedTimeToolStripMenuItem.Checked == true && validTTF == true;
 			    // Analysis on 24h in the same day then display time only
-			    if (test >= missionParameters.lastSampleTime)
+			    if (!elapsedAxis && test >= missionParameters.lastSampleTime)
 			    {
                     pane.XAxis.Scale.Format = Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern;
 			    }
-			    else
+			    else if (!elapsedAxis)
 			    {
 				    // Display day / month / time
                     pane.XAxis.Scale.Format = Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern;
