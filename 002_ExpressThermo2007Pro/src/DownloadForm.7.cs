@@ -222,12 +222,12 @@ namespace ExpressThermo2007Pro
 			ThermochronTag = _MainForm.FindThermochron(_ThisSerial, _MainForm.ThermochronArray);
 			ThermoHygrochronTag = _MainForm.FindThermoHygrochron(_ThisSerial, _MainForm.ThermoHygrochronArray);
 
-			// The sensor must be found in one of the two arrays; missionParameters is dereferenced
-			// without a null check.
+			// missionParameters stays null when neither array holds the serial (a DS9108 combined
+			// serial); it is only read on the histogram tab, which a DS9108 never shows.
 			MissionStatus missionParameters = null;
 			if (ThermochronTag != null)
 				missionParameters = ThermochronTag.MissionParameters;
-			else
+			else if (ThermoHygrochronTag != null)
 				missionParameters = ThermoHygrochronTag.MissionParameters;
 
 			if (histogramTabPage.Visible)
