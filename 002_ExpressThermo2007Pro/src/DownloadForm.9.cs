@@ -361,7 +361,7 @@ namespace ExpressThermo2007Pro
                 }
                 AnalyseFromDateTime.Value = analyseFromDateTimePicker.Value;
 
-                iButtonDS1921 oldThermochron = _MainForm.FindThermochron(ThisSerial, _MainForm.ThermochronArray);
+                iButtonDS1921 oldThermochron = _MainForm.FindThermochron(_DS9108 ? _ThisSerial.Substring(0, 16) + (this.Tag.ToString().Equals("File") ? "File" : "") : ThisSerial, _MainForm.ThermochronArray);
                 
                 if (oldThermochron != null)
                 {
@@ -407,7 +407,7 @@ namespace ExpressThermo2007Pro
                 }
                 AnalyseToDateTime.Value = analyseToDateTimePicker.Value;
 
-                iButtonDS1921 oldThermochron = _MainForm.FindThermochron(ThisSerial, _MainForm.ThermochronArray);
+                iButtonDS1921 oldThermochron = _MainForm.FindThermochron(_DS9108 ? _ThisSerial.Substring(0, 16) + (this.Tag.ToString().Equals("File") ? "File" : "") : ThisSerial, _MainForm.ThermochronArray);
 
                 if (oldThermochron != null)
                 {
@@ -570,7 +570,7 @@ namespace ExpressThermo2007Pro
                                             // A sample equal to Tref gives a ratio of 0, so it
                                             // contributes exactly one cycleTime.
                                             powerRatio = -(Tref - temp) / Z;
-                                            pValue = Math.Pow(10, powerRatio) * cycleTime;
+                                            pValue = Math.Pow(10, powerRatio) * (missionParameters.highSpeedSample ? cycleTime / 60 : cycleTime);
                                             pSum += pValue;
                                             validValueforPVCalculation[i] = pSum;
                                             flag = false;
@@ -841,9 +841,12 @@ namespace ExpressThermo2007Pro
             if (result == DialogResult.Yes)
             {                
                 lastItemSelected = "";
-                // Removes the row at the combo's selected index, which assumes that the combo
-                // order matches the table row order.
-                templatesDataSet.TTTemplates.Rows.RemoveAt(presetConfigComboBox.SelectedIndex);
+                // Removes the row whose template name matches the text shown in the combo.
+                DataRow rowToDelete = templatesDataSet.TTTemplates.Rows.Find(presetConfigComboBox.Text);
+                if (rowToDelete != null)
+                {
+                    templatesDataSet.TTTemplates.Rows.Remove(rowToDelete);
+                }
                 try
                 {
                     templatesDataSet.WriteXml(Application.StartupPath + "\\TTTemplates.xml", XmlWriteMode.WriteSchema);
