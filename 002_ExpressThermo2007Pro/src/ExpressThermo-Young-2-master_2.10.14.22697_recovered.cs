@@ -518,8 +518,10 @@ namespace ExpressThermo2007Pro
                                 tempStr[2] = OWEclo.AddressToString(ID);
                             }
                             else
-
+                            {
+                                adapter.EndExclusive();
                                 return false;
+                            }
                         }
 
                         while (!adapterAbsent)
@@ -551,8 +553,10 @@ namespace ExpressThermo2007Pro
                                             tempStr[2] = OWEclo.AddressToString(ID);
                                         }
                                         else
-
+                                        {
+                                            adapter.EndExclusive();
                                             return false;
+                                        }
                                     }
                                 }
                             }
