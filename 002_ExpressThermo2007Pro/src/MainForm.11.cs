@@ -128,6 +128,8 @@ namespace ExpressThermo2007Pro
                     iButtonDS1921 thermochron = FindThermochron(DS9108Array[ds9108Counter][slot] + "File", ThermochronArray);
                     if (thermochron == null)
                         thermochron = FindThermochron(DS9108Array[ds9108Counter][slot], ThermochronArray);
+                    if (thermochron == null)
+                        continue;
                     ThermochronArray = RemoveThermochronFromArray(thermochron, ThermochronArray);
                     AddressArray = RemoveAddressFromArray(thermochron.SerialNumberAsString, AddressArray);
                 }
