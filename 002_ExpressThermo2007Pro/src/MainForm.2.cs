@@ -72,8 +72,8 @@ namespace ExpressThermo2007Pro
                 try
                 {
                     // If the status fails to load without throwing, nothing is assigned and
-                    // iButtonStatus stays null. The code after this if/else reads
-                    // iButtonStatus.SerialAddressString without a null check.
+                    // iButtonStatus stays null. The code after this if/else checks for that
+                    // and reports a failed read.
                     if (Thermochron.LoadDS1921Status(adapter, Thermochron.MissionParameters))
                     {
 
@@ -262,6 +262,18 @@ namespace ExpressThermo2007Pro
             else
             {
                 MessageBox.Show(this, Resources.Strings.msgErrorUpdatingTreeList, "Contoso ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                buttonsToolStrip.Enabled = true;
+                menuStrip1.Enabled = true;
+                return;
+            }
+
+            if (iButtonStatus == null)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(this, Resources.Strings.msgReadingFailed, "Contoso ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                messageStatusLabel.Text = "";
+                programingProgressBar.Visible = false;
+                updateAnalyseIntervalActiveMsg();
                 buttonsToolStrip.Enabled = true;
                 menuStrip1.Enabled = true;
                 return;
@@ -479,16 +491,19 @@ namespace ExpressThermo2007Pro
                     }
                 }
 
-                // This step also runs after the assembly block above. In the assembly case the
-                // cursor can therefore advance twice for a single call.
-                if (devicesConnectedCounter < AddressArray.Length && devicesConnectedCounter != 0)
+                // This step runs for plain loggers, and after the assembly block above only when
+                // that block opened the download window, so the cursor advances once per call.
+                if (!(isDS9108 && CMaturityModuleEnable) || nodeToUpdate.Key.ToString().Length == 48)
                 {
-                    devicesConnectedCounter++;
-                    getiButton(AddressArray[devicesConnectedCounter - 1]);
-                }
-                else
-                {
-                    devicesConnectedCounter = 0;
+                    if (devicesConnectedCounter < AddressArray.Length && devicesConnectedCounter != 0)
+                    {
+                        devicesConnectedCounter++;
+                        getiButton(AddressArray[devicesConnectedCounter - 1]);
+                    }
+                    else
+                    {
+                        devicesConnectedCounter = 0;
+                    }
                 }
 
                // The toolbar and menu are re-enabled here only for an existing node. The new-node
