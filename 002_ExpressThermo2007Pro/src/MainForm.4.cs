@@ -251,6 +251,17 @@ namespace ExpressThermo2007Pro
                                 // refresh.
                                 downloadFormControl.initDownloadForm(missionStatus, false, false);
                             }
+                            else
+                            {
+                                MessageBox.Show(this, Resources.Strings.msgReadingFailed,
+                                                "Eclo ExpressThermo",
+                                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                buttonsToolStrip.Enabled = true;
+                                menuStrip1.Enabled = true;
+                                this.programingProgressBar.Visible = false;
+                                this._setupOperation = false;
+                                this.buttonsToolStrip.Invalidate(true);
+                            }
                             #endregion 
                         }
                         else
@@ -386,6 +397,17 @@ namespace ExpressThermo2007Pro
                                 // This passes the device's MissionParameters, which is the same
                                 // object as missionStatus here.
                                 downloadFormControl.initDownloadForm(thermoHygrochron.MissionParameters, false, false);
+                            }
+                            else
+                            {
+                                MessageBox.Show(this, Resources.Strings.msgReadingFailed,
+                                                "Eclo ExpressThermo",
+                                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                buttonsToolStrip.Enabled = true;
+                                menuStrip1.Enabled = true;
+                                this.programingProgressBar.Visible = false;
+                                this._setupOperation = false;
+                                this.buttonsToolStrip.Invalidate(true);
                             }
                             #endregion
                         }
