@@ -140,7 +140,7 @@ namespace ExpressThermo2007Pro
 					fileStream = null;
 					try
 					{
-						fileStream = File.Open(FileToReadPath, FileMode.Open);
+						fileStream = File.Open(FileToReadPath, FileMode.Open, FileAccess.Read);
 						//FileName is not the path
 						fileNameStartIdx = FileToReadPath.LastIndexOf("\\");
 						// Takes the text after the last backslash and drops the last four
@@ -232,7 +232,7 @@ namespace ExpressThermo2007Pro
 					fileStream = null;
 					try
 					{
-						fileStream = File.Open(FileToReadPath, FileMode.Open);
+						fileStream = File.Open(FileToReadPath, FileMode.Open, FileAccess.Read);
 						//FileName is not the path
 						fileNameStartIdx = FileToReadPath.LastIndexOf("\\");
 						FileName = FileToReadPath.Substring(fileNameStartIdx + 1, FileToReadPath.Length - 4 - (fileNameStartIdx + 1));
