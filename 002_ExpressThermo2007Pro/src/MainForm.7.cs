@@ -202,7 +202,7 @@ namespace ExpressThermo2007Pro
                     // 16-character addresses make 48.
                     if (missionFileNodeKey.Length == 48)
                     {
-                        downloadFileToolStripMenuItemHandler(newNode);
+                        downloadFileToolStripMenuItemHandler(missionfile);
                     }
                 }
             }
@@ -301,16 +301,11 @@ namespace ExpressThermo2007Pro
             try
             {
                 pathOfXmlFormat = Path.ChangeExtension(pathToSaveMission, "xml");
-                // Content is written first to an .xml path and then copied over the target. Both
-                // old files are deleted beforehand, so a failure after this point leaves no
-                // previous copy on disk.
+                // Content is written first to an .xml path and then copied over the target. The
+                // old .xml file is deleted beforehand; the target is replaced only after writing.
                 if (File.Exists(pathOfXmlFormat))
                 {
                     File.Delete(pathOfXmlFormat);
-                }
-                if (File.Exists(pathToSaveMission))
-                {
-                    File.Delete(pathToSaveMission);
                 }
 
                 fileToOutput = File.Create(pathOfXmlFormat);
