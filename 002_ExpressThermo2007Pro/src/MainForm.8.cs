@@ -125,9 +125,10 @@ namespace ExpressThermo2007Pro
 							Content tempContent = this._dockingManager.Contents.FindUniqueName(iButtonTreeList);
 							TreeControl tempTree = (TreeControl)tempContent.Control;
 							Node newTreeNode = tempTree.GetNodeFromKey(concreteMaturityLogRow.SensorID);
-							newTreeNode.Icon = c.Icon;
 							if (newTreeNode != null)
 							{
+								if (c != null)
+									newTreeNode.Icon = c.Icon;
 								Node iButtonNodes = tempTree.GetNodeFromKey(MainForm.iButtonNode);
 								iButtonNodes.Nodes.Remove(newTreeNode);
 								Node MissionFileNodes = tempTree.GetNodeFromKey(MainForm.missionFileNode);
