@@ -748,10 +748,12 @@ namespace ExpressThermo2007Pro
 
 
            string str = "";
-           // The launch arguments are joined without separators. A path that was split by spaces
-           // is rebuilt this way, without its spaces.
+           // The launch arguments are joined with single spaces. A path that was split by spaces
+           // is rebuilt this way, with its spaces.
            for (int br = 0; br < ArgPathOfFile.Length; br++)
            {
+               if (br > 0)
+                   str += " ";
                str += ArgPathOfFile[br];
            }
            if (str.Length > 0)
