@@ -36,6 +36,8 @@ namespace ExpressThermo2007Pro
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            // Each new document starts with no Detail pass counted, so the chart is built again.
+            this.BeforePrint += delegate { printCount = 0; };
         }
 
         /// <summary>
@@ -212,15 +214,18 @@ namespace ExpressThermo2007Pro
                             // Adds 25% of the extreme's magnitude outward in both signs: a max of
                             // 20 becomes 25 and a max of -10 becomes -7.5; a min of 10 becomes 7.5
                             // and a min of -10 becomes -12.5.
-                            if (tempValueMax >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
+                            if (tempValueMax >= tempValueMin)
+                            {
+                                if (tempValueMax >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
 
-                            if (tempValueMin >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
+                                if (tempValueMin >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
+                            }
                             #endregion
                             // The view is fetched by name from the chart after Add, so the name
                             // format here must match the one given to the Series constructor.
@@ -285,8 +290,11 @@ namespace ExpressThermo2007Pro
                                     ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Title.Visible = true;
                                     ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Title.Antialiasing = false;
                                     ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Title.Font = new System.Drawing.Font("Tahoma", 8);
-                                    ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MaxValue = valueMax + (valueMax * .25);
-                                    ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MinValue = valueMin - (valueMin * .25);
+                                    if (valueMax >= valueMin)
+                                    {
+                                        ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MaxValue = valueMax + (valueMax * .25);
+                                        ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MinValue = valueMin - (valueMin * .25);
+                                    }
                                 }
 
                                 ((XYDiagramSeriesViewBase)tempDerivedSerie.View).AxisY = TTSecondaryAxis;
