@@ -430,6 +430,7 @@ namespace ExpressThermo2007Pro
             	xTemplate.LoadLayout(tMapFileFullPath);
                 xTemplatePanel.OpenReport(xTemplate);
 
+                xTemplateForm.FormClosed += new FormClosedEventHandler(tMapForm_FormClosed);
                 xTemplateForm.ShowDialog();
 
                 Cursor = Cursors.Default;
@@ -471,6 +472,7 @@ namespace ExpressThermo2007Pro
                 xTemplate.LoadLayout(concreteFileFullPath);
                 xTemplatePanel.OpenReport(xTemplate);
 
+                xTemplateForm.FormClosed += new FormClosedEventHandler(concreteForm_FormClosed);
                 xTemplateForm.ShowDialog();
             
                 Cursor = Cursors.Default;
