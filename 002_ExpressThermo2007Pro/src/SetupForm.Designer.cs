@@ -803,7 +803,6 @@ namespace ExpressThermo2007Pro
             this.programScratchPadTabPage.SelectTextColor = System.Drawing.Color.Empty;
             this.helpProvider1.SetShowHelp(this.programScratchPadTabPage, ((bool)(resources.GetObject("programScratchPadTabPage.ShowHelp"))));
             this.setupToolTip.SetToolTip(this.programScratchPadTabPage, resources.GetString("programScratchPadTabPage.ToolTip1"));
-            this.programScratchPadTabPage.Click += new System.EventHandler(this.programButton_Click);
             // 
             // programCharsLeftLabel
             // 
