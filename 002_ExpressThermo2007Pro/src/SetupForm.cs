@@ -958,10 +958,10 @@ namespace ExpressThermo2007Pro
                     if (isDS9108)
                     {
                         programTemperatureThresholdHighCheckBox.Checked = false;
-                        programTemperatureThresholdHighNumericUpDown.Value = 0;
+                        programTemperatureThresholdHighNumericUpDown.Value = Math.Max(0M, programTemperatureThresholdHighNumericUpDown.Minimum);
 
                         programTemperatureThresholdLowCheckBox.Checked = false;
-                        programTemperatureThresholdLowNumericUpDown.Value = 0;
+                        programTemperatureThresholdLowNumericUpDown.Value = Math.Max(0M, programTemperatureThresholdLowNumericUpDown.Minimum);
                     }
                 }
                 else
