@@ -360,6 +360,7 @@ namespace ThermalMapping
                     // they have no legend entry.
                     if (showInactivePlanesToolStripMenuItem.Checked)
                     {
+                        m_Surface[i].Visible = true;
                         m_Surface[i].FillEffect.SetTransparencyPercent(40);
 
                         // Inactive layers get their own palette too, computed from their own
