@@ -35,15 +35,16 @@ namespace ThermalMapping
 
             dataFilePath = openSetupFileDialog.FileName;
 
-            // The stream is opened before the try, so an error here is not caught by the handler
-            // below; the finally block closes it on every path through the try.
-            fileToRead = File.Open(dataFilePath, FileMode.Open);
+            // The stream is opened inside the try, so an error here is caught by the handler
+            // below; the finally block closes it whenever it was opened.
+            fileToRead = null;
             
             //
             // Checking is file name is valid
             //
             try
             {
+                fileToRead = File.Open(dataFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 int spos = dataFilePath.LastIndexOf("\\");
                 // Takes the part after the last backslash and cuts off the last four characters,
                 // which is meant to be the extension. Example: "C:\maps\run1.xml" gives spos 7 and
@@ -71,7 +72,10 @@ namespace ThermalMapping
             {
                 this.Cursor = Cursors.Default;
 
-                fileToRead.Close();
+                if (fileToRead != null)
+                {
+                    fileToRead.Close();
+                }
 
 
             }
@@ -465,6 +469,11 @@ namespace ThermalMapping
                 else if (iButtonCount != _ThermoHygrochronArray.Length)
                 {
                     throw new Exception("wrong number of iButton downloaded.");
+                }
+
+                if (firstTimeRun == true)
+                {
+                    throw new Exception("no iButton data in setup file.");
                 }
 
             }
