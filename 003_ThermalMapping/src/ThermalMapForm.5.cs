@@ -598,11 +598,14 @@ namespace ThermalMapping {
                 bool found = false;
                 foreach (DataRow checkRow in reportDataSet.LayerScreenShotTable.Rows) {
                     id++;
-                    // The last three characters of the stored time string are cut off so it can be
-                    // compared with the grid's date text, which is written without seconds. Only
-                    // the time is compared, not the layout. When several snapshots share a minute,
-                    // the first row in the table is the one removed.
-                    if (checkRow["CurrentTime"].ToString().Substring(0, checkRow["CurrentTime"].ToString().Length - 3).Equals(this.layoutDataGridView.SelectedRows[0].Cells["dateTimeColumn"].Value.ToString())) {
+                    // The stored time and the grid's date text are both reduced to minute
+                    // precision, because the grid text is written without seconds. The layout is
+                    // compared as well. When several snapshots share a minute and a layout, the
+                    // first row in the table is the one removed.
+                    DateTime checkDateTime1 = (DateTime)checkRow["CurrentTime"];
+                    DateTime checkDateTime2 = DateTime.Parse(this.layoutDataGridView.SelectedRows[0].Cells["dateTimeColumn"].Value.ToString());
+                    if (checkDateTime1.ToString("yyyy-MM-dd HH:mm").Equals(checkDateTime2.ToString("yyyy-MM-dd HH:mm")) &&
+                        checkRow["LayoutActive"].ToString().Equals(this.layoutDataGridView.SelectedRows[0].Cells["displayCountourColumn"].Value.ToString())) {
                         found = true;
                         break;
                     }
