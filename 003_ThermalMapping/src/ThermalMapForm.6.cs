@@ -390,8 +390,8 @@ namespace ThermalMapping
             object sender,
             FormClosingEventArgs e)
         {
-            // e.Cancel is never set, so the form closes after the prompt whatever the answer. This
-            // includes a save whose file dialog was cancelled.
+            // The form stays open only when the user chose to save and the save did not complete,
+            // for example when the file dialog was cancelled.
             if (userChangesOccured)
             {
                 DialogResult result =
@@ -404,6 +404,7 @@ namespace ThermalMapping
                     // PerformClick runs the save handler synchronously, before the form finishes
                     // closing.
                     saveButton.PerformClick();
+                    e.Cancel = userChangesOccured;
                 }
                 else
                 {
@@ -604,8 +605,8 @@ namespace ThermalMapping
             }
             catch (Exception ex)
             {
-                // promote to higher level
-                throw ex;
+                // report to the user
+                MessageBox.Show(this, ex.Message, "Dorvatec ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -616,8 +617,8 @@ namespace ThermalMapping
                 aviMan.Close();
             }
 
-            // The normal view hides the timestamp labels again. This and the re-enable below are
-            // skipped when export throws.
+            // The normal view hides the timestamp labels again. This and the re-enable below also
+            // run after an export error has been reported.
             mapChart.Labels[0].TextProps.FillEffect.Color = Color.Transparent;
             mapChart.Labels[1].TextProps.FillEffect.Color = Color.Transparent;
             currentTimeDateTimePicker.Value = this.firstTimeStamp;
