@@ -50,7 +50,7 @@ namespace ThermalMapping
             }
             else
             {
-                if (this.nVerticalX > 1)
+                if (this.nVerticalX > 0)
                 {
                     for (int i = 0; i < this.nLayerY; i++)
                     {
