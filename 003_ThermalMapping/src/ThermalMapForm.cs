@@ -221,7 +221,7 @@ namespace ThermalMapping
 					m_Dots[i].Name = "layer dots" + i.ToString();
 					m_Dots[i].FillStyle = SurfaceFillStyle.None;
 					m_Dots[i].PositionMode = SurfacePositionMode.AutomaticY;
-					m_Dots[i].PositionValue = i * dIncrementY;
+					m_Dots[i].PositionValue = i * dIncrementZ;
 					m_Dots[i].DrawFlat = true;
 					m_Dots[i].FrameStyle = SurfaceFrameStyle.Dots;
 					m_Dots[i].FrameLine.Color = Color.Gray;
@@ -264,7 +264,7 @@ namespace ThermalMapping
 					m_Dots[i].Name = "layer dots" + i.ToString();
 					m_Dots[i].FillStyle = SurfaceFillStyle.None;
 					m_Dots[i].PositionMode = SurfacePositionMode.AutomaticY;
-					m_Dots[i].PositionValue = i * dIncrementY;
+					m_Dots[i].PositionValue = i * dIncrementX;
 					m_Dots[i].DrawFlat = true;
 					m_Dots[i].FrameStyle = SurfaceFrameStyle.Dots;
 					m_Dots[i].FrameLine.Color = Color.Gray;
