@@ -61,7 +61,7 @@ namespace ExpressThermo2007Pro
 
                         try
                         {
-                            file2ReadStream = File.Open(FileToReadPath, FileMode.Open);
+                            file2ReadStream = File.Open(FileToReadPath, FileMode.Open, FileAccess.Read);
                             int lastBarPosition = FileToReadPath.LastIndexOf("\\");
                             // This strips the directory and the four-character extension. For
                             // "C:\logs\run.emd", lastBarPosition is 7 and the length is 15, so
@@ -161,7 +161,7 @@ namespace ExpressThermo2007Pro
                         FileStream file2ReadStream = null;
                         try
                         {
-                            file2ReadStream = File.Open(FileToReadPath, FileMode.Open);
+                            file2ReadStream = File.Open(FileToReadPath, FileMode.Open, FileAccess.Read);
                             int lastBarPosition = FileToReadPath.LastIndexOf("\\");
                             FileName = FileToReadPath.Substring(lastBarPosition + 1, FileToReadPath.Length - 4 - (lastBarPosition + 1));
 
@@ -293,7 +293,7 @@ namespace ExpressThermo2007Pro
                         // Set before opening: the window opened from this file and the upgrade save
                         // below both take their path from FileToReadPath.
                         FileToReadPath = filePath;
-                        file2ReadStream = File.Open(filePath, FileMode.Open);
+                        file2ReadStream = File.Open(filePath, FileMode.Open, FileAccess.Read);
                         int lastBarPosition = filePath.LastIndexOf("\\");
                         FileName = filePath.Substring(lastBarPosition + 1, filePath.Length - 4 - (lastBarPosition + 1));
                         UpdateFile(file2ReadStream);
@@ -376,7 +376,7 @@ namespace ExpressThermo2007Pro
                     try
                     {
                         //Open a Concrete Project file
-                        file2ReadStream = File.Open(FileToReadPath, FileMode.Open);
+                        file2ReadStream = File.Open(FileToReadPath, FileMode.Open, FileAccess.Read);
                         int lastBarPosition = FileToReadPath.LastIndexOf("\\");
                         FileName = FileToReadPath.Substring(lastBarPosition + 1, FileToReadPath.Length - 4 - (lastBarPosition + 1));
 
