@@ -50,10 +50,15 @@ namespace ExpressThermo2007Pro.Tests
 				CurveEditorForm form = new CurveEditorForm();
 				form.Show();
 				Application.DoEvents();
-				Ui.Field<DataGridView>(form, "maturityDataGridView").Rows.Add(100.0, 5.0);
+				DataGridView grid = Ui.Field<DataGridView>(form, "maturityDataGridView");
+				grid.Rows.Add(100.0, 5.0);
+				int rows = grid.Rows.Count;
 				Ui.Click(form, "saveButton");
 				Assert.Equal(DialogResult.Cancel, form.DialogResult);
-			}, "OK");
+				// Open, the unsaved curve to be saved first: the refused save keeps it, and no file is opened.
+				Ui.Click(form, "openButton");
+				Assert.Equal(rows, grid.Rows.Count);
+			}, "OK", "Yes", "OK");
 		}
 	}
 }

@@ -50,6 +50,8 @@ namespace ExpressThermo2007Pro.Tests
 			{
 				MainForm main = MainFormTests.StartMainForm();
 				SetupForm setup = OpenSetup(main, rom, false);
+				// A click on the empty notes page programs nothing.
+				Ui.Call(Ui.Field<Control>(setup, "programScratchPadTabPage"), "OnClick", EventArgs.Empty);
 				Ui.Field<RadioButton>(setup, "programStartInRadioButton").Checked = true;
 				Ui.Field<DateTimePicker>(setup, "programDatePicker").Value = DateTime.Now.AddDays(-1);
 				Ui.Call(setup, "programButton_Click", null, EventArgs.Empty);
@@ -187,6 +189,12 @@ namespace ExpressThermo2007Pro.Tests
 		{
 			double[] temperatures = { 20, 22.5, 21 };
 			string rom = BusImage.DS1921(bus.Path, "0000001234B5", start, temperatures, name: "Cold room");
+			// A high alarm at 30.5 ºC: (30.5 + 40) / 0.5 in its register, and its enable bit.
+			string image = Path.Combine(bus.Path, rom);
+			byte[] m = File.ReadAllBytes(image);
+			m[0x20C] = 141;
+			m[0x20E] |= 0x02;
+			File.WriteAllBytes(image, m);
 			string file = Path.Combine(bus.Path, "report.emd");
 			ReportDataSet data = null;
 			Ui.Run(() =>
@@ -195,6 +203,7 @@ namespace ExpressThermo2007Pro.Tests
 				data = MainFormTests.OpenMission(main, rom, file).BuildPrintedReportDataSet();
 			}, "OK", "OK", "OK", "OK", "OK", file, "OK");
 			Assert.Equal("Cold room", data.GlobalTable[0].Name);
+			Assert.Contains("30.5", data.MissionSummaryTable.Single().TemperatureHighThreshold);
 			Assert.Contains("+22.5", data.MissionSummaryTable.Single().StatsTempMax);
 			Assert.Contains("+20.0", data.MissionSummaryTable.Single().StatsTempMin);
 			Assert.Equal(temperatures, data.LogTable.Select(r => r.Temperature));

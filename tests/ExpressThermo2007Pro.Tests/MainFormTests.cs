@@ -20,9 +20,9 @@ namespace ExpressThermo2007Pro.Tests
 		}
 
 		/// <summary>The main window as the program starts it, once its start-up has run.</summary>
-		internal static MainForm StartMainForm()
+		internal static MainForm StartMainForm(params string[] args)
 		{
-			MainForm main = new MainForm(new string[0]);
+			MainForm main = new MainForm(args);
 			main.LicencePath = "ExpressThermo2007.lic";
 			bool shown = false;
 			main.Shown += (s, e) => shown = true;

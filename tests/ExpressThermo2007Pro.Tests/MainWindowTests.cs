@@ -65,16 +65,18 @@ namespace ExpressThermo2007Pro.Tests
 		[Fact]
 		public void SavesMissionOpenedFromCommandLine()
 		{
-			string file = File("0000001234AB");
+			// In a folder whose name holds a space, so that the path reaches the program as two arguments.
+			string file = Path.Combine(Directory.CreateDirectory(Path.Combine(bus.Path, "cold room")).FullName, "van.emd");
 			Ui.Run(() =>
 			{
-				MainForm main = MainFormTests.StartMainForm();
-				OpenMission(main, "0000001234AB", 20, 20.5, 21);
+				OpenMission(MainFormTests.StartMainForm(), "0000001234AB", 20, 20.5, 21);
+				System.IO.File.Move(File("0000001234AB"), file);
+				MainForm main = MainFormTests.StartMainForm(file.Split(' '));
 				System.IO.File.Delete(file);
 				// Mission > Save
 				Ui.Call(main, "saveToolStripButtonHandler");
 				Assert.True(System.IO.File.Exists(file));
-			}, Answers("0000001234AB").Concat(new[] { "OK" }).ToArray());
+			}, Answers("0000001234AB").Concat(new[] { "OK", "OK", "OK" }).ToArray());
 		}
 
 		[Fact]
