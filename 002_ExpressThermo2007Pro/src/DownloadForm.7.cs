@@ -240,9 +240,9 @@ namespace ExpressThermo2007Pro
 				}
 				else
 				{
-					// Only family 0x300 can fall back to humidity. Any other family forces the
+					// Only the Hygrochron family can fall back to humidity. Any other family forces the
 					// temperature item back on, so the histogram always has one series.
-					if ((int)missionParameters.iButtonFamily == 0x300)
+					if (missionParameters.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
 					{
 						temperatureToolStripMenuItem.Checked = false;
 

@@ -329,13 +329,13 @@ namespace ExpressThermo2007Pro
             Node nodeToAdd = null;
             if (nodeToUpdate == null)
             {
-                // Family codes 0x300 and 0x100 combined with the "..." name mark a new, unnamed
+                // The Hygrochron and Thermochron families combined with the "..." name mark a new, unnamed
                 // Hygrochron or Thermochron, which gets a generic label.
-                if (iButtonStatus.name == "..." && (int)iButtonStatus.iButtonFamily == 0x300) //new Hygrochron
+                if (iButtonStatus.name == "..." && iButtonStatus.iButtonFamily == OWEclo.iButtonFamily.Hygrochron) //new Hygrochron
                 {
                     nodeToAdd = new Node("Hygrochron");
                 }
-                else if (iButtonStatus.name == "..." && (int)iButtonStatus.iButtonFamily == 0x100) //new Thermochron
+                else if (iButtonStatus.name == "..." && iButtonStatus.iButtonFamily == OWEclo.iButtonFamily.Thermochron) //new Thermochron
                 {
 
                     if (isDS9108 && CMaturityModuleEnable)
@@ -428,11 +428,11 @@ namespace ExpressThermo2007Pro
             }
             else
             {
-                if (iButtonStatus.name == "..." && (int)iButtonStatus.iButtonFamily == 0x300) //new Hygrochron
+                if (iButtonStatus.name == "..." && iButtonStatus.iButtonFamily == OWEclo.iButtonFamily.Hygrochron) //new Hygrochron
                 {
                     nodeToUpdate.Text = "Hygrochron";
                 }
-                else if (iButtonStatus.name == "..." && (int)iButtonStatus.iButtonFamily == 0x100) //new Thermochron
+                else if (iButtonStatus.name == "..." && iButtonStatus.iButtonFamily == OWEclo.iButtonFamily.Thermochron) //new Thermochron
                 {
                    
                     if (isDS9108 && CMaturityModuleEnable)

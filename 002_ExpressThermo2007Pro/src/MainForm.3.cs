@@ -170,7 +170,7 @@ namespace ExpressThermo2007Pro {
         if (isPresent) {
           DownloadForm downloadForm = new DownloadForm();
           //set the configuration
-          if (iButtonComponents.iButtonFamily != 0x300) {
+          if (iButtonComponents.iButtonFamily != OWEclo.iButtonFamily.Hygrochron) {
             downloadForm.TTModule = TTModuleEnable;
             downloadForm.CMModule = CMaturityModuleEnable;
           }
@@ -211,7 +211,7 @@ namespace ExpressThermo2007Pro {
           else
             downloadFormContent.Icon = Properties.Resources.iButton;
           // Add the new content as a floating window near the MainForm
-          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == 0x300)
+          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
             downloadFormContent.Title = "Hygrochron (" +
                                         iButtonComponents.SerialAddressString.ToUpper() +
                                         ")";
@@ -283,7 +283,7 @@ namespace ExpressThermo2007Pro {
         }
         else {
           string message = "";
-          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == 0x300)
+          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
             message = string.Format(Strings.msgiButtonNotPresent,
                                     "Hygrochron (" +
                                     iButtonComponents.SerialAddressString + ")");
@@ -389,7 +389,7 @@ namespace ExpressThermo2007Pro {
           }
         }
         //set the configuration
-        if (iButtonComponents.iButtonFamily != 0x300) {
+        if (iButtonComponents.iButtonFamily != OWEclo.iButtonFamily.Hygrochron) {
           downloadForm.TTModule = TTModuleEnable;
           downloadForm.CMModule = CMaturityModuleEnable;
         }
@@ -431,7 +431,7 @@ namespace ExpressThermo2007Pro {
         else
           downloadFormContent.Icon = Properties.Resources.iButton_file;
         // Add the new content as a floating window near the MainForm
-        if (iButtonComponents.iButtonFamily == 0x300)
+        if (iButtonComponents.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
           downloadFormContent.Title =
               thisSerial.Substring(16, thisSerial.Length - 16) + " (" +
               thisSerial.Substring(0, 16) + ")";
@@ -692,7 +692,7 @@ namespace ExpressThermo2007Pro {
         }
         else {
           string message = "";
-          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == 0x300)
+          if (iButtonComponents.name == "..." && iButtonComponents.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
             message = string.Format(Strings.msgiButtonNotPresent,
                                     "Hygrochron (" +
                                     iButtonComponents.SerialAddressString + ")");

@@ -155,7 +155,7 @@ namespace ThermalMapping
             String labelName = global::ThermalMapping.Resources.TMapStrings.graphTempLabel;
             String labelHumName = global::ThermalMapping.Resources.TMapStrings.graphRhLabel;
 
-            if (this._ThermoHygrochronArray == null || (int)this._ThermoHygrochronArray[0].MissionParameters.iButtonFamily != 0x0300)
+            if (this._ThermoHygrochronArray == null || this._ThermoHygrochronArray[0].MissionParameters.iButtonFamily != OWEclo.iButtonFamily.Hygrochron)
             {
                 for (int k = 0; k < nLayerY; k++)
                 {
@@ -440,7 +440,7 @@ namespace ThermalMapping
                             }
                             else
                             {
-                                if ((int)this._ThermoHygrochronArray[layoutMap[i,k,n]].MissionParameters.iButtonFamily == 0x300)
+                                if (this._ThermoHygrochronArray[layoutMap[i,k,n]].MissionParameters.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
                                 {
                                     ToolStripMenuItem parentItem = (ToolStripMenuItem)graphContextMenuStrip.Items[k];
                                     parentItem.DropDown.Items.Add(" (" + i.ToString() + ", " + k.ToString() + ", " + n.ToString() + ")");
@@ -488,7 +488,7 @@ namespace ThermalMapping
                                 }
                                 else
                                 {
-                                    if ((int)this._ThermoHygrochronArray[layoutMap[i,k,n]].MissionParameters.iButtonFamily == 0x300)
+                                    if (this._ThermoHygrochronArray[layoutMap[i,k,n]].MissionParameters.iButtonFamily == OWEclo.iButtonFamily.Hygrochron)
                                     {
                                         ToolStripMenuItem parentItem = (ToolStripMenuItem)graphContextMenuStrip.Items[k];
                                         parentItem.DropDown.Items.Add(" (" + i.ToString() + ", " + k.ToString() + ", " + n.ToString() + ")");
