@@ -36,23 +36,23 @@ namespace ExpressThermo2007Pro
                         // or Substring throws. Files opened from disk are registered under their
                         // serial number with "File" appended, so the same suffix is needed for the
                         // lookup.
-                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(0, 16) + "File", _MainForm.ThermochronArray);
-                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(16, 16) + "File", _MainForm.ThermochronArray);
-                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(32, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16) + "File", _MainForm.ThermochronArray);
                     }
                     else
                     {
-                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(0, 16), _MainForm.ThermochronArray);
-                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(16, 16), _MainForm.ThermochronArray);
-                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(32, 16), _MainForm.ThermochronArray);
+                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16), _MainForm.ThermochronArray);
+                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16), _MainForm.ThermochronArray);
+                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16), _MainForm.ThermochronArray);
                     }
                 }
                 else
                 {
                     // A single logger can be either type, so both arrays are searched. When both
                     // lookups succeed, the temperature-only branch below takes priority.
-                    myThermochron1921 = _MainForm.FindThermochron(_ThisSerial.ToString(), _MainForm.ThermochronArray);
-                    myThermochron1922_3 = _MainForm.FindThermoHygrochron(_ThisSerial.ToString(), _MainForm.ThermoHygrochronArray);
+                    myThermochron1921 = _MainForm.FindThermochron(_ThisSerial, _MainForm.ThermochronArray);
+                    myThermochron1922_3 = _MainForm.FindThermoHygrochron(_ThisSerial, _MainForm.ThermoHygrochronArray);
                 }
 
                 MissionStatus missionParameters;

@@ -168,20 +168,20 @@ namespace ExpressThermo2007Pro
 				if (this.Tag.ToString().Equals("File"))
 				{
 					ThermochronTags[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16) + "File", _MainForm.ThermochronArray);
-					ThermochronTags[1] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(16, 16) + "File", _MainForm.ThermochronArray);
-					ThermochronTags[2] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(32, 16) + "File", _MainForm.ThermochronArray);
+					ThermochronTags[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16) + "File", _MainForm.ThermochronArray);
+					ThermochronTags[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16) + "File", _MainForm.ThermochronArray);
 				}
 				else
 				{
-					ThermochronTags[0] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(0, 16), _MainForm.ThermochronArray);
-					ThermochronTags[1] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(16, 16), _MainForm.ThermochronArray);
-					ThermochronTags[2] = _MainForm.FindThermochron(_ThisSerial.ToString().Substring(32, 16), _MainForm.ThermochronArray);
+					ThermochronTags[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16), _MainForm.ThermochronArray);
+					ThermochronTags[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16), _MainForm.ThermochronArray);
+					ThermochronTags[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16), _MainForm.ThermochronArray);
 				}
 			}
 			else
 			{
-				ThermochronTag = _MainForm.FindThermochron(_ThisSerial.ToString(), _MainForm.ThermochronArray);
-				ThermoHygrochronTag = _MainForm.FindThermoHygrochron(_ThisSerial.ToString(), _MainForm.ThermoHygrochronArray);
+				ThermochronTag = _MainForm.FindThermochron(_ThisSerial, _MainForm.ThermochronArray);
+				ThermoHygrochronTag = _MainForm.FindThermoHygrochron(_ThisSerial, _MainForm.ThermoHygrochronArray);
 			}
 
 			// When the Thermochron lookup fails, the sensor is assumed to be a ThermoHygrochron,

@@ -33,8 +33,8 @@ namespace ExpressThermo2007Pro
 
       // Looks the serial up in both arrays. The DS1921 result wins, and if neither matches,
       // _MissionStatus stays null and the first use below throws.
-      newiButtonDS1921 = _MainForm.FindThermochron(_ThisSerial.ToString(), _MainForm.ThermochronArray);
-      newiButtonDS1922_3 = _MainForm.FindThermoHygrochron(_ThisSerial.ToString(), _MainForm.ThermoHygrochronArray);
+      newiButtonDS1921 = _MainForm.FindThermochron(_ThisSerial, _MainForm.ThermochronArray);
+      newiButtonDS1922_3 = _MainForm.FindThermoHygrochron(_ThisSerial, _MainForm.ThermoHygrochronArray);
 
       double[] value = null;
       double[] value2 = null;

@@ -725,7 +725,7 @@ namespace ExpressThermo2007Pro
             catch (Exception exs)
             {
                 MessageBox.Show(Resources.Strings.ErrorSavingTemplateFile + Environment.NewLine +
-                                exs.Message.ToString(), "Examplesoft ExpressThermo",
+                                exs.Message, "Examplesoft ExpressThermo",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);                
             }
         }
@@ -854,7 +854,7 @@ namespace ExpressThermo2007Pro
                 catch (Exception exs)
                 {
                     MessageBox.Show(Resources.Strings.ErrorSavingTemplateFile + Environment.NewLine +
-                                    exs.Message.ToString(), "Examplesoft ExpressThermo",
+                                    exs.Message, "Examplesoft ExpressThermo",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 clearTTParameters();

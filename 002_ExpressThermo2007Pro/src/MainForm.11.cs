@@ -413,7 +413,7 @@ namespace ExpressThermo2007Pro
                     // The content's UniqueName is the window key plus a 12-character suffix.
                     // Stripping the suffix gives the Tag stored on its Window menu item. The setup
                     // window's item is skipped even if its Tag matches.
-                    if (windowItem.Tag.ToString() == content.UniqueName.ToString().Substring(0, content.UniqueName.ToString().Length - 12) && windowItem.Text != ExpressThermo2007Pro.Resources.Strings.setupFormTitle)
+                    if (windowItem.Tag.ToString() == content.UniqueName.Substring(0, content.UniqueName.Length - 12) && windowItem.Text != ExpressThermo2007Pro.Resources.Strings.setupFormTitle)
                     {
                         windowItemToRemove = windowItem;
                         break;
@@ -446,7 +446,7 @@ namespace ExpressThermo2007Pro
                 {
                     if(content.UniqueName.Length==60)
                     {
-						if(((string)nde.Key).ToString() != content.UniqueName.Substring(0, content.UniqueName.ToString().Length - 12))
+						if((string)nde.Key != content.UniqueName.Substring(0, content.UniqueName.Length - 12))
 							continue;
 						nodeToRemove = nde;
 						break;
@@ -455,12 +455,12 @@ namespace ExpressThermo2007Pro
 					// match on the first 16 characters only.
 					if(content.UniqueName.Length > 28)
 					{
-						if(((string)nde.Key).ToString() != content.UniqueName.Substring(0, content.UniqueName.Length - 12))
+						if((string)nde.Key != content.UniqueName.Substring(0, content.UniqueName.Length - 12))
 							continue;
 						nodeToRemove = nde;
 						break;
 					}
-                    if (((string)nde.Key).ToString() == content.UniqueName.Substring(0, 16))
+                    if ((string)nde.Key == content.UniqueName.Substring(0, 16))
                     {
                         nodeToRemove = nde;
                         break;
@@ -472,7 +472,7 @@ namespace ExpressThermo2007Pro
                     int ds9108Index;
                     // The first 16 characters of a node key are the DS9108 serial used to find its
                     // group.
-                    ds9108Index = FindDS9108(((string)nodeToRemove.Key).ToString().Substring(0, 16), DS9108Array);
+                    ds9108Index = FindDS9108(((string)nodeToRemove.Key).Substring(0, 16), DS9108Array);
                     if (ds9108Index > -1)
                     {
                         iButtonDS1921 dummy = null;
@@ -584,7 +584,7 @@ namespace ExpressThermo2007Pro
                 Node nodeToRemove = null;
                 foreach (Node nde in treeNode.Nodes)
                 {
-                    if (((string)nde.Key).ToString().Substring(0, 16) == ds9108SerialNumber)
+                    if (((string)nde.Key).Substring(0, 16) == ds9108SerialNumber)
                     {
                         nodeToRemove = nde;
                         break;

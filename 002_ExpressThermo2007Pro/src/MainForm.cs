@@ -100,7 +100,7 @@ namespace ExpressThermo2007Pro
                    // updateAnalyseIntervalActiveMsg). Cutting the last 12 characters therefore
                    // assumes that suffix is 12 characters long. The setup entry is excluded so it
                    // is never taken for a logger window.
-                   if (item.Tag.ToString() == content.UniqueName.ToString().Substring(0, content.UniqueName.ToString().Length - 12)
+                   if (item.Tag.ToString() == content.UniqueName.Substring(0, content.UniqueName.Length - 12)
                        && item.Text != Resources.Strings.setupFormTitle)
                    {
                        itemToRemove = item;
@@ -150,7 +150,7 @@ namespace ExpressThermo2007Pro
                {
                    if (content.UniqueName.Length == 60)
                    {
-                       if (iButtonNodeTmp.Key.ToString() == content.UniqueName.Substring(0, content.UniqueName.ToString().Length - 12))
+                       if (iButtonNodeTmp.Key.ToString() == content.UniqueName.Substring(0, content.UniqueName.Length - 12))
                        {
                            iButtonNodeRemove = iButtonNodeTmp;
                            break;

@@ -1911,7 +1911,7 @@ namespace ExpressThermo2007Pro
             }
             catch (Exception x)
             {
-                MessageBox.Show(Strings.ErrorSavingTemplateFile + x.Message.ToString(), "ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Strings.ErrorSavingTemplateFile + x.Message, "ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1957,7 +1957,7 @@ namespace ExpressThermo2007Pro
                 }
                 catch (Exception x)
                 {
-                    MessageBox.Show(Strings.msgErrorLeituraFicheiroNovaMissao + Environment.NewLine + x.Message.ToString(), "ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Strings.msgErrorLeituraFicheiroNovaMissao + Environment.NewLine + x.Message, "ExpressThermo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     FromTemplate = false;
                     // FromTemplate is cleared first. This initSetupForm call then fills the form
                     // from the device, rather than reading the same file again and coming back
