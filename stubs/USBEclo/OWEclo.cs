@@ -7,7 +7,7 @@ using USBEclo.Utils;
 
 namespace USBEclo
 {
-	/// <summary>Family name used unqualified by MainForm.4.cs.</summary>
+	/// <summary>Family name used unqualified by MainForm.ReadLogger.cs.</summary>
 	public static class iButtonFamily
 	{
 		public const int DS1922_3 = OWEcloAPI.OWEclo.iButtonFamily.DS1923;
