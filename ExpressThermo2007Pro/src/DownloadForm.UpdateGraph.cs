@@ -24,7 +24,7 @@ namespace ExpressThermo2007Pro
             {
                 // Find the thermochron in the Array with serial number and return myThermochron
     			iButtonDS1921 myThermochron1921 = null;
-                iButtonDS1921[] myThermochron1922 = new iButtonDS1921[3];
+                iButtonDS1921[] myThermochron9108 = new iButtonDS1921[3];
                 iButtonDS1922_3 myThermochron1922_3 = null;
 
                 if (_DS9108)
@@ -36,15 +36,15 @@ namespace ExpressThermo2007Pro
                         // or Substring throws. Files opened from disk are registered under their
                         // serial number with "File" appended, so the same suffix is needed for the
                         // lookup.
-                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16) + "File", _MainForm.ThermochronArray);
-                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16) + "File", _MainForm.ThermochronArray);
-                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron9108[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron9108[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16) + "File", _MainForm.ThermochronArray);
+                        myThermochron9108[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16) + "File", _MainForm.ThermochronArray);
                     }
                     else
                     {
-                        myThermochron1922[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16), _MainForm.ThermochronArray);
-                        myThermochron1922[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16), _MainForm.ThermochronArray);
-                        myThermochron1922[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16), _MainForm.ThermochronArray);
+                        myThermochron9108[0] = _MainForm.FindThermochron(_ThisSerial.Substring(0, 16), _MainForm.ThermochronArray);
+                        myThermochron9108[1] = _MainForm.FindThermochron(_ThisSerial.Substring(16, 16), _MainForm.ThermochronArray);
+                        myThermochron9108[2] = _MainForm.FindThermochron(_ThisSerial.Substring(32, 16), _MainForm.ThermochronArray);
                     }
                 }
                 else
@@ -73,13 +73,13 @@ namespace ExpressThermo2007Pro
                     logHumidity = myThermochron1922_3.LogHum;
 
                 }
-                else if (myThermochron1922[0] != null && myThermochron1922[1] != null && myThermochron1922[2] != null)
+                else if (myThermochron9108[0] != null && myThermochron9108[1] != null && myThermochron9108[2] != null)
                 {
                     // In a three-logger set only the first logger's mission settings are used:
                     // sample count, rate and first sample time. The other two logs are indexed up
                     // to that sample count, so each must hold at least as many samples as the
                     // first.
-                    missionParameters = myThermochron1922[0].MissionParameters;
+                    missionParameters = myThermochron9108[0].MissionParameters;
                     // do nothing still building mission parameters
                 }
                 else
@@ -578,7 +578,7 @@ namespace ExpressThermo2007Pro
 			    // Watchdog thermochrons
 			    if (_DS9108 && maturityCurveTextBox.Text != "")
 			    {
-                    dateTime = myThermochron1922[0].MissionParameters.firstSampleTime;
+                    dateTime = myThermochron9108[0].MissionParameters.firstSampleTime;
                     for (sample = 0; sample < maxSample; sample++)
                     {
                         double x = 0;
@@ -620,9 +620,9 @@ namespace ExpressThermo2007Pro
                         }
 
                         // Refresh value from each thermochron
-                        value1 = myThermochron1922[0].Log[sample];
-                        value2 = myThermochron1922[1].Log[sample];
-                        value3 = myThermochron1922[2].Log[sample];
+                        value1 = myThermochron9108[0].Log[sample];
+                        value2 = myThermochron9108[1].Log[sample];
+                        value3 = myThermochron9108[2].Log[sample];
 
 
 					    // Check if it is within range of time selected for analysis
@@ -938,9 +938,9 @@ namespace ExpressThermo2007Pro
                                 value3Temp = validValueforTTFCalculation[2][sample];
                             }
 
-                            value1 = myThermochron1922[0].Log[sample];
-                            value2 = myThermochron1922[1].Log[sample];
-                            value3 = myThermochron1922[2].Log[sample];
+                            value1 = myThermochron9108[0].Log[sample];
+                            value2 = myThermochron9108[1].Log[sample];
+                            value3 = myThermochron9108[2].Log[sample];
 
                             // Check if it is within range of time selected for analysis
                             if (dateTime >= analyseFromDateTimePicker.Value && dateTime <= analyseToDateTimePicker.Value)
