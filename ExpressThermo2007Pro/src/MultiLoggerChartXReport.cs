@@ -420,18 +420,21 @@ namespace ExpressThermo2007Pro
                                 view1.Color = GetColor(ref colorIndex);
                                 view1.LineTensionPercent = 20;
                             }
-                            if (tempValueMax >= 0)
+                            if (tempValueMax >= tempValueMin)
                             {
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
+                                if (tempValueMax >= 0)
+                                {
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
 
-                            }
-                            else ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
+                                }
+                                else ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
 
-                            if (tempValueMin >= 0)
-                            {
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
+                                if (tempValueMin >= 0)
+                                {
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
+                                }
+                                else ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
                             }
-                            else ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
                             #endregion
                         }
                         #endregion
@@ -525,7 +528,7 @@ namespace ExpressThermo2007Pro
                                 ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MaxValue = valueMax + (valueMax * .25);
                                 ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MinValue = valueMin - (valueMin * .25);
                             }
-                            else
+                            else if (valueMax > valueMin)
                             {
                                 ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MaxValue = valueMax + ((valueMax - valueMin) * .25);
                                 ((XYDiagram)xrChart1.Diagram).SecondaryAxesY[0].Range.MinValue = valueMin - ((valueMax - valueMin) * .25);
@@ -652,15 +655,18 @@ namespace ExpressThermo2007Pro
                                 ((XYDiagram)xrChart1.Diagram).AxisY.ConstantLines.Add(TempLowThreshold);
                             }
 
-                            if (tempValueMax >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
+                            if (tempValueMax >= tempValueMin)
+                            {
+                                if (tempValueMax >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax + (tempValueMax * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = tempValueMax - (tempValueMax * .25);
 
-                            if (tempValueMin >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
+                                if (tempValueMin >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin - (tempValueMin * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = tempValueMin + (tempValueMin * .25);
+                            }
                             #endregion
                             SplineSeriesView view = (SplineSeriesView)xrChart1.Series[string.Format("TemperatureLine{0}", loggerIndex)].View;
                             view.LineMarkerOptions.Visible = false;
@@ -776,7 +782,7 @@ namespace ExpressThermo2007Pro
                                     ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax + (valueMax * .25);
                                     ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin - (valueMin * .25);
                                 }
-                                else
+                                else if (valueMax > valueMin)
                                 {
                                     ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax + ((valueMax - valueMin) * .25);
                                     ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin - ((valueMax - valueMin) * .25);
@@ -856,15 +862,18 @@ namespace ExpressThermo2007Pro
 
                             // Unlike layout 1, no thresholds are drawn and no secondary axis is
                             // created here.
-                            if (valueMax >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax + (valueMax * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax - (valueMax * .25);
+                            if (valueMax >= valueMin)
+                            {
+                                if (valueMax >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax + (valueMax * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MaxValue = valueMax - (valueMax * .25);
 
-                            if (valueMin >= 0)
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin - (valueMin * .25);
-                            else
-                                ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin + (valueMin * .25);
+                                if (valueMin >= 0)
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin - (valueMin * .25);
+                                else
+                                    ((XYDiagram)xrChart1.Diagram).AxisY.Range.MinValue = valueMin + (valueMin * .25);
+                            }
 
                             LineSeriesView ttSerieView = (LineSeriesView)(SplineSeriesView)xrChart1.Series[string.Format("ThermalTreatLine{0}", loggerIndex)].View;
                             ttSerieView.LineMarkerOptions.Visible = false;
