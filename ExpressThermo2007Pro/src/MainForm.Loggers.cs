@@ -472,38 +472,23 @@ namespace ExpressThermo2007Pro
                     String nodeName = nodeToUpdate.Key.ToString();
                     
                     // A 48-character key means all three assembly serials are known, so the
-                    // download window opens. Until then the next address is read.
+                    // download window opens. Until then the next address is read below.
                     if (nodeName.Length == 48) 
                     {
                         downloadToolStripMenuItemHandler(nodeToUpdate);
                     }
-                    else
-                    {
-                        if (devicesConnectedCounter < AddressArray.Length && devicesConnectedCounter != 0)
-                        {
-                            devicesConnectedCounter++;
-                            getiButton(AddressArray[devicesConnectedCounter - 1]);
-                        }
-                        else
-                        {
-                            devicesConnectedCounter = 0;
-                        } 
-                    }
                 }
 
-                // This step runs for plain loggers, and after the assembly block above only when
-                // that block opened the download window, so the cursor advances once per call.
-                if (!(isDS9108 && CMaturityModuleEnable) || nodeToUpdate.Key.ToString().Length == 48)
+                // The next queued address is read once per call, for plain loggers and assembly
+                // members alike.
+                if (devicesConnectedCounter < AddressArray.Length && devicesConnectedCounter != 0)
                 {
-                    if (devicesConnectedCounter < AddressArray.Length && devicesConnectedCounter != 0)
-                    {
-                        devicesConnectedCounter++;
-                        getiButton(AddressArray[devicesConnectedCounter - 1]);
-                    }
-                    else
-                    {
-                        devicesConnectedCounter = 0;
-                    }
+                    devicesConnectedCounter++;
+                    getiButton(AddressArray[devicesConnectedCounter - 1]);
+                }
+                else
+                {
+                    devicesConnectedCounter = 0;
                 }
 
                // The toolbar and menu are re-enabled here only for an existing node. The new-node
