@@ -566,7 +566,17 @@ namespace ConcreteMaturity
         private void addRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.maturityDataGridView.ClearSelection();
-            int index = this.maturityDataGridView.Rows.Add();
+            int index;
+            if (this.maturityDataGridView.DataSource == null)
+            {
+                index = this.maturityDataGridView.Rows.Add();
+            }
+            else
+            {
+                // A grid bound to an opened curve takes its rows from the curve's table.
+                this.maturityDataSet.MaturityCurveDataTable.AddMaturityCurveDataTableRow(this.maturityDataSet.MaturityCurveDataTable.NewMaturityCurveDataTableRow());
+                index = this.maturityDataSet.MaturityCurveDataTable.Count - 1;
+            }
             this.maturityDataGridView.Rows[index].Selected = true;
         }
 

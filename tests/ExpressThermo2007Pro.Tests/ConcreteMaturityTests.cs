@@ -31,6 +31,10 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Click(form, "saveButton");
 				Ui.Click(form, "newButton");
 				Assert.Equal(2, grid.Rows.Count);
+				// Add row (the table's menu), on the new curve and on the opened one: an empty row
+				// above the new-row placeholder, selected.
+				Ui.Call(form, "addRowToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.True(grid.Rows[1].Selected && !grid.Rows[1].IsNewRow);
 				Ui.Click(form, "openButton");
 				Assert.Equal(points.GetLength(0) + 2, grid.Rows.Count);
 				for (int i = 0; i < points.GetLength(0); i++)
@@ -38,6 +42,9 @@ namespace ExpressThermo2007Pro.Tests
 					Assert.Equal(points[i, 0], (double)grid.Rows[i + 1].Cells[0].Value);
 					Assert.Equal(points[i, 1], (double)grid.Rows[i + 1].Cells[1].Value);
 				}
+				Ui.Call(form, "addRowToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.Equal(points.GetLength(0) + 3, grid.Rows.Count);
+				Assert.True(grid.Rows[points.GetLength(0) + 1].Selected && !grid.Rows[points.GetLength(0) + 1].IsNewRow);
 			}, file, "OK", "No", file);
 			File.Delete(file);
 		}
