@@ -311,7 +311,7 @@ namespace ExpressThermo2007Pro
                         myPane.YAxis.Title.Text = "[ºF]";
                     }
                 }
-                else if (item.Text.Substring(0, 3).Equals("(T)") && item.Checked)
+                else if (item.Text.StartsWith("(T)") && item.Checked)
                 {
                     for (int v = 0; v < m_sample; v++)
                     {

@@ -158,7 +158,16 @@ namespace ExpressThermo2007Pro.Tests
 				Ui.Click(first, "applyIntervalAnalisysToAllButton");
 				Assert.True(second.AnalyseInterval.Checked);
 				Assert.Equal(from, second.AnalyseFromDateTime.Value);
-			}, Answers("0000001234AB", "0000005678CD").Concat(new[] { "Cancel" }).ToArray());
+				// A logger read from the bus, named "T1", in a graph window as the handler makes one:
+				// with its menu item unchecked, the graph is drawn without it.
+				DownloadForm live = MainFormTests.ReadLogger(main, BusImage.DS1921(bus.Path, "0000009ABCEF", new DateTime(2026, 3, 2, 10, 0, 0), new[] { 5.0, 6 }, "T1"));
+				GraphForm graph = new GraphForm { GraphOpened = new[] { live.ThisSerial } };
+				graph.ThermochronArray = graph.AddThermochronToArray(main.FindThermochron(live.ThisSerial, main.ThermochronArray), null);
+				graph.Show();
+				((ToolStripMenuItem)Ui.Field<ContextMenuStrip>(graph, "graphOptionsContextMenuStrip").Items[0]).Checked = false;
+				graph.loadGraph();
+				Assert.Empty(Ui.Field<ZedGraphControl>(graph, "logGraphControl").GraphPane.CurveList);
+			}, Answers("0000001234AB", "0000005678CD").Concat(new[] { "Cancel", "OK", "OK" }).ToArray());
 		}
 
 		[Fact]
