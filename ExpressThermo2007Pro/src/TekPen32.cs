@@ -93,12 +93,10 @@ namespace ExpressThermo2007Pro
         public static extern void tmxCRC16(int CRC16);
 
         /// <summary>
-        /// The string parameters are marshaled as ANSI copies in one direction only; anything the
-        /// DLL writes into them does not come back to the caller. StringBuilder or byte[] is needed
-        /// for output.
+        /// Dest is filled by the DLL; the caller passes an array at least as long as the packet.
         /// </summary>
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxDataPacket",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxDataPacket(string SrcData, int DataLength, string Dest);
+        public static extern int tmxDataPacket(string SrcData, int DataLength, [Out]byte[] Dest);
 
         /// <summary>
         /// RomId is filled by the DLL; the caller must pass an array at least as long as the DLL
@@ -124,7 +122,7 @@ namespace ExpressThermo2007Pro
         public static extern int tmxGetRomID([Out]byte[] Dest);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxGetTime",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxGetTime(string Seconds);
+        public static extern int tmxGetTime([Out]byte[] Seconds);
 
 
         /// <summary>
@@ -145,16 +143,16 @@ namespace ExpressThermo2007Pro
         public static extern void tmxProgramPulse();
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxReadPacket",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxReadPacket(string Buff, int Addrss);
+        public static extern int tmxReadPacket([Out]byte[] Buff, int Addrss);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxReadPage",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxReadPage(string Dest, int page);
+        public static extern int tmxReadPage([Out]byte[] Dest, int page);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxReadRam",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxReadRam(string Dest, int page);
+        public static extern int tmxReadRam([Out]byte[] Dest, int page);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxReadScratch",ExactSpelling=true,SetLastError=true)]
-        public static extern int tmxReadScratch(string Dest, int Addr, int Offset);
+        public static extern int tmxReadScratch([Out]byte[] Dest, int Addr, int Offset);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tmxSetCRC8",ExactSpelling=true,SetLastError=true)]
         public static extern void tmxSetCRC8(int value);
@@ -215,10 +213,10 @@ namespace ExpressThermo2007Pro
         public static extern int tpxCradleReady();
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tpxDateString",ExactSpelling=true,SetLastError=true)]
-        public static extern int tpxDateString(string Seconds, string DateStr, string TimeStr);
+        public static extern int tpxDateString(string Seconds, StringBuilder DateStr, StringBuilder TimeStr);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tpxDateToSysString",ExactSpelling=true,SetLastError=true)]
-        public static extern int tpxDateToSysString(string TimeBytes, string ShortDate, string ShortTime, string LongDate, string LongTime);
+        public static extern int tpxDateToSysString(string TimeBytes, StringBuilder ShortDate, StringBuilder ShortTime, StringBuilder LongDate, StringBuilder LongTime);
 
         /// <summary>
         /// All three arrays are output buffers sized by the caller; the DLL fills them with one
@@ -256,7 +254,7 @@ namespace ExpressThermo2007Pro
         public static extern int tpxReadCount(ref long Count);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tpxReadName",ExactSpelling=true,SetLastError=true)]
-        public static extern int tpxReadName(string PenName);
+        public static extern int tpxReadName(StringBuilder PenName);
 
         [DllImport("TekTp32.DLL",CallingConvention=CallingConvention.StdCall,CharSet=CharSet.Ansi,EntryPoint="tpxSetDelay",ExactSpelling=true,SetLastError=true)]
         public static extern int tpxSetDelay(int Seconds);
